@@ -1,0 +1,34 @@
+using System;
+using System.Diagnostics;
+
+namespace UctRecov
+{
+    public class ProcessService
+    {
+        /// <summary>
+        /// Spuštění procesu a předání parametrů
+        /// </summary>
+        public void StartProcess(string valfilename, string parameters)
+        {
+            try
+            {
+                this.OpenWithStartInfo(valfilename, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Otevře objekt process se start infem
+        /// </summary>
+        private void OpenWithStartInfo(string filename, string pars)
+        {
+            ProcessStartInfo startInfo = new ProcessStartInfo(filename);
+            startInfo.Arguments = pars;
+            Process.Start(startInfo);
+        }
+
+    }
+}

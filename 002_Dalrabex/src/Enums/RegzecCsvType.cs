@@ -1,0 +1,13 @@
+namespace Dalrabex.Enums
+{
+    public enum RegzecCsvType
+    {
+        Main,
+        Attach,
+        Job,
+        Fact,
+        Foreign,
+        Pension,
+        Other
+    }
+}

@@ -1,0 +1,19 @@
+namespace Dalrabex.Enums
+{
+    public enum WindowsVersionss
+    {
+        XP,
+
+        Vista,
+
+        Windows7,
+
+        Windows8,
+
+        Windows8_1,
+
+        Windows10,
+
+        Windows11
+    }
+}

@@ -1,0 +1,72 @@
+using Dalrabex.Logging;
+using System;
+
+namespace Dalrabex.Helpers
+{
+    public static class FileHelper
+    {
+        public static void FileExists(string filename)
+        {
+            if (!System.IO.File.Exists(filename))
+            {
+                var logmessage = new ErrorLog();
+                logmessage.WriteToLog(logmessage);
+
+                throw new System.IO.FileNotFoundException(String.Format("Soubor {0} neexistuje.", filename));
+            }
+        }
+
+        public static bool FileExistsBool(string filename)
+        {
+            bool file = true;
+            if (!System.IO.File.Exists(filename))
+            {
+                file = false;
+            }
+            return file;
+        }
+
+        public static void DeleteFile(string filename)
+        {
+            if (System.IO.File.Exists(filename))
+            {
+                try
+                {
+                    System.IO.File.Delete(filename);
+                }
+                catch (Exception e)
+                {
+                    var logmessage = new ErrorLog();
+                    logmessage.WriteToLog($"Soubor {nameof(Helpers)}.{nameof(FileHelper)}.{nameof(DeleteFile)} nelze smazat.Podrobnosti:\r\n{e.Message}");
+                    throw new System.IO.IOException(String.Format("Soubor {0} nelze smazat.Podrobnosti:\r\n{1}", filename, e.Message));
+                }
+            }
+        }
+
+        public static void CheckDirectoryExists(string path)
+        {
+            try
+            {
+                System.IO.Directory.Exists(path);
+                string.IsNullOrWhiteSpace(path);
+                string.IsNullOrEmpty(path);
+                if (!string.IsNullOrEmpty(path) || !string.IsNullOrWhiteSpace(path))
+                {
+                    if (!System.IO.Directory.Exists(path))
+                    {
+                        System.IO.Directory.CreateDirectory(path);
+                    }
+                }
+
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+
+
+
+    }
+}

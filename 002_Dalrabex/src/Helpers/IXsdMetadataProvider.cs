@@ -1,0 +1,7 @@
+namespace Dalrabex.Helpers
+{
+    public interface IXsdMetadataProvider
+    {
+        XsdFieldInfo GetField(string path);
+    }
+}

@@ -1,0 +1,3 @@
+namespace Dalrabex.Logging {
+    public enum LogLevel { None, Error, Warn, Info, Debug }
+}

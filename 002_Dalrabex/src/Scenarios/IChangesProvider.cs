@@ -1,0 +1,5 @@
+namespace Dalrabex.Scenarios {
+    public interface IChangesProvider {
+        bool IsChanged(string path);
+    }
+}
