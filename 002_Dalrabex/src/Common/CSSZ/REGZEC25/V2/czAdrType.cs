@@ -4,7 +4,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
 
-namespace Dalrabex.Common.CSSZ.REGZEC25.V2
+namespace Dalrabex.Common.CSSZ.REGZEC25
 {
 	[Serializable()]
 	[System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.9221.0")]

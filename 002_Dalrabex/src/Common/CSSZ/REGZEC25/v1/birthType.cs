@@ -1,4 +1,4 @@
-namespace Dalrabex.Common.CSSZ.REGZEC25.v1
+namespace Dalrabex.Common.CSSZ.REGZEC25
 {
     using System.Xml.Serialization;
 
