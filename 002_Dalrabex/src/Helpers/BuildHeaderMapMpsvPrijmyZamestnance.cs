@@ -1,4 +1,3 @@
-using Dalrabex.Common.CSSZ.MPSVprijmyZamestnance;
 using System;
 using System.Collections.Generic;
 using System.IO;

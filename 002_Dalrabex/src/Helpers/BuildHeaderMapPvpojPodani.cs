@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Dalrabex.Logging;
-using Dalrabex.Services;
 
 
 namespace Dalrabex.Helpers

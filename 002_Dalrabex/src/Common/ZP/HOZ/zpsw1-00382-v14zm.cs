@@ -429,4 +429,18 @@ namespace Dalrabex.Common.ZP.HOZ
         {
         }
     }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9221.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://xmlns.vzp.cz/hromadneOznameniZamestnavatele/v1")]
+    public enum kodZmenyZamestnaceTyp
+    {
+        /// <remarks/>
+        P,
+        /// <remarks/>
+        O,
+        /// <remarks/>
+        Z,
+    }
 }

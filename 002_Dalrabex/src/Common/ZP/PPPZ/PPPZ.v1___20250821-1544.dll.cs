@@ -436,4 +436,17 @@ namespace Dalrabex.Common.ZP.PPPZ {
             return Deserialize(xmlString);
         }
     }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9221.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xmlns.vzp.cz/PrehledPlatbyZamestnavatele/v1")]
+    public enum typPrehleduTyp {
+        
+        /// <remarks/>
+        radny,
+        
+        /// <remarks/>
+        opravny,
+    }
 }

@@ -1,3 +1,4 @@
+#if false // starší kopie výčtů z bloku níže, mimo build
 namespace Dalrabex.Common.ZP.Prehled {
     using System.Xml.Serialization;
 
@@ -69,8 +70,9 @@ namespace Dalrabex.Common.ZP.Prehled {
         opravny,
     }
 }
+#endif
 
-namespace Dalrabex.Common.ZP.Prehled.v1 {
+namespace Dalrabex.Common.ZP.Prehled {
     using System.Xml.Serialization;
 
     /// <remarks/>
@@ -141,6 +143,9 @@ namespace Dalrabex.Common.ZP.Prehled.v1 {
         odkladFO,
     }
     
+}
+
+namespace Dalrabex.Common.ZP {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9221.0")]
     [System.SerializableAttribute()]

@@ -1,4 +1,4 @@
-namespace Dalrabex.Common.ZP.Prehled.v1 {
+namespace Dalrabex.Common.ZP.Prehled {
     using System.Xml.Serialization;
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9221.0")]
