@@ -1,3 +1,4 @@
+using Dalrabex.Common.CSSZ.JMHZ;
 using Dalrabex.Enums;
 using System;
 using System.Collections;
@@ -268,7 +269,7 @@ JmhzFormType formType)
                     // převod enumu na string pro porovnání s názvem property
                     string expected = _currentFormType.ToString().ToLower();
 
-                    if (_currentFormType == JmhzFormType.BezPeriodicity)
+                    if (_currentFormType == JmhzFormType.Unknown)
                         expected = ""; // BezPeriodicity nemá žádný suffix
 
                     if (!propNameLower.Contains(expected))

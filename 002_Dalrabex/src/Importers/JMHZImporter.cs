@@ -1,7 +1,6 @@
 using ClosedXML.Excel;
 using Dalrabex.Common.CSSZ.JMHZ;
 using Dalrabex.Helpers;
-using Dalrabex.Interfaces;
 using Dalrabex.Logging;
 
 namespace Dalrabex.Importers

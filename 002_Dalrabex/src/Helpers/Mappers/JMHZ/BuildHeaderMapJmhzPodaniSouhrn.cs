@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Dalrabex.Helpers.Mappers.Output;
 
 namespace Dalrabex.Helpers.Mappers.JMHZ
 {

@@ -28,7 +28,7 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
         {
             Merge(
                 target,
-                BuildHeaderMapJmhzPodaniForm.BuildHeaderMap(),
+                BuildHeaderMapJmhzPodaniFormularOsoby.BuildHeaderMap(),
                 $"form[{index}].");
         }
 

@@ -1,4 +1,4 @@
-namespace Dalrabex.Common.CSSZ.JMHZ.XXXXX {
+namespace Dalrabex.Common.CSSZ.JMHZ {
     using System.Xml.Serialization;
     
     

@@ -1,4 +1,4 @@
-namespace Dalrabex.Common.CSSZ.JMHZ.v3 {
+namespace Dalrabex.Common.CSSZ.JMHZ {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9221.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

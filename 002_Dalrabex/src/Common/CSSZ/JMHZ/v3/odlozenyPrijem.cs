@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace Dalrabex.Common.CSSZ.JMHZ.v3
+namespace Dalrabex.Common.CSSZ.JMHZ
 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9221.0")]
@@ -35,28 +35,28 @@ namespace Dalrabex.Common.CSSZ.JMHZ.v3
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.cssz.cz/JMHZ/form/1.0")]
     public class identifikaceType
     {
-        [System.Xml.Serialization.XmlElement("datumNarozeni", Type = typeof(System.DateTime), DataType = "date", Order = 0)]
+        [System.Xml.Serialization.XmlElement("datumNarozeni", Type = typeof(System.DateTime), DataType = "date", Order = 4)]
         public System.Collections.Generic.List<System.DateTime> datumNarozeni { get; set; }
 
-        [System.Xml.Serialization.XmlElement("datumNastupu", Type = typeof(System.DateTime), DataType = "date", Order = 0)]
+        [System.Xml.Serialization.XmlElement("datumNastupu", Type = typeof(System.DateTime), DataType = "date", Order = 5)]
         public System.Collections.Generic.List<System.DateTime> datumNastupu { get; set; }
 
-        [System.Xml.Serialization.XmlElement("druhCinnosti", Order = 0)]
+        [System.Xml.Serialization.XmlElement("druhCinnosti", Order = 6)]
         [System.ComponentModel.DataAnnotations.RegularExpression("([1-9][0-9]?)|[A-Z]{1,2}")]
         public System.Collections.Generic.List<string> druhCinnosti { get; set; }
  
-        [System.Xml.Serialization.XmlElement("idPpv", Order = 0)]
+        [System.Xml.Serialization.XmlElement("idPpv", Order = 1)]
         [System.ComponentModel.DataAnnotations.MaxLength(22)]
         public System.Collections.Generic.List<string> idPpv { get; set; }
 
         [System.Xml.Serialization.XmlElement("ikMpsv", Order = 0)]
         public System.Collections.Generic.List<string> ikMpsv { get; set; }
 
-        [System.Xml.Serialization.XmlElement("jmeno", Order = 0)]
+        [System.Xml.Serialization.XmlElement("jmeno", Order = 3)]
         [System.ComponentModel.DataAnnotations.MaxLength(100)]
         public System.Collections.Generic.List<string> jmeno { get; set; }
 
-        [System.Xml.Serialization.XmlElement("prijmeni", Order = 0)]
+        [System.Xml.Serialization.XmlElement("prijmeni", Order = 2)]
         [System.ComponentModel.DataAnnotations.MaxLength(100)]
         public System.Collections.Generic.List<string> prijmeni { get; set; }
     }
@@ -128,13 +128,13 @@ namespace Dalrabex.Common.CSSZ.JMHZ.v3
         [System.Xml.Serialization.XmlElement("ico", Order = 0)]
         public string ico { get; set; }
 
-        [System.Xml.Serialization.XmlElement("rodneCislo", Order = 0)]
+        [System.Xml.Serialization.XmlElement("rodneCislo", Order = 1)]
         [System.ComponentModel.DataAnnotations.MinLength(9)]
         [System.ComponentModel.DataAnnotations.MaxLength(10)]
         [System.ComponentModel.DataAnnotations.StringLength(10, MinimumLength = 9)]
         public string rodneCislo { get; set; }
 
-        [System.Xml.Serialization.XmlElement("zahranicniOsoba", Type = typeof(docasnePrideleniTypeUzivatelZahranicniOsoba), Order = 0)]
+        [System.Xml.Serialization.XmlElement("zahranicniOsoba", Type = typeof(docasnePrideleniTypeUzivatelZahranicniOsoba), Order = 2)]
         public docasnePrideleniTypeUzivatelZahranicniOsoba zahranicniOsoba { get; set; }
     }
 

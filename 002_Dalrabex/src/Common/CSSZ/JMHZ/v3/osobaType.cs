@@ -3,7 +3,7 @@ using System.CodeDom.Compiler;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
 
-namespace Dalrabex.Common.CSSZ.JMHZ.v3
+namespace Dalrabex.Common.CSSZ.JMHZ
 {
 	/// <summary>Definice typu hodnot - osoba</summary>
 	[XmlType(Namespace = "http://schemas.cssz.cz/JMHZ/form/1.0")]

@@ -2,7 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Xml.Serialization;
 
-namespace Dalrabex.Common.CSSZ.JMHZ.v3
+namespace Dalrabex.Common.CSSZ.JMHZ
 {
 	[XmlType(AnonymousType = true, Namespace = "http://schemas.cssz.cz/JMHZ/form/1.0")]
 	[GeneratedCode("System.Xml", "4.8.9221.0")]

@@ -3,7 +3,7 @@ using System.CodeDom.Compiler;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
 
-namespace Dalrabex.Common.CSSZ.JMHZ.v3
+namespace Dalrabex.Common.CSSZ.JMHZ
 {
 	[XmlInclude(typeof(mzdaCistaOdlozenyPrijemType))]
 	[XmlInclude(typeof(mzdaCistaBezPriznakuType))]

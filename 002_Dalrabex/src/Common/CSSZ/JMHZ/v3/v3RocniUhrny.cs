@@ -4,7 +4,7 @@ using System.CodeDom.Compiler;
 using System.Xml.Serialization;
 using System.ComponentModel.DataAnnotations;
 
-namespace Dalrabex.Common.CSSZ.JMHZ.v3
+namespace Dalrabex.Common.CSSZ.JMHZ
 {
 	[XmlType(Namespace = "http://schemas.cssz.cz/JMHZ/form/1.0")]
 	[GeneratedCode("System.Xml", "4.8.9221.0")]
