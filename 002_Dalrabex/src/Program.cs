@@ -21,6 +21,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Collections;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
@@ -113,8 +114,8 @@ namespace Dalrabex
                 _osVersion = WindowsVersion.GetOSFullName();
                 _isWinVerOk = WindowsVersion.IsOSNativeCompatible();
                 DotNetVersion dotnetVersionHelper = new DotNetVersion();
-                _dotnetVersion = dotnetVersionHelper.Version;
                 bool isDotnetVerOk = dotnetVersionHelper.IsCompatibleWithMinVersion(DotnetVersions.DotNet48);
+                _dotnetVersion = dotnetVersionHelper.Version;
 
                 UIHeader();
 

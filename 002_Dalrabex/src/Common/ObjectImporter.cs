@@ -1,3 +1,4 @@
+using Dalrabex.Common.CSSZ.PVPOJ25V2;
 using Dalrabex.Common.CSSZ.REGZEC25;
 using Dalrabex.Helpers;
 using Dalrabex.Logging;
@@ -742,7 +743,7 @@ namespace Dalrabex.Common
                 return false;
             }
         }
-        private string MapName(string original)
+        public string MapName(string original)
         {
             _nameMap.TryGetValue(original, out var mapped);
             // fallback: vrátíme původní jméno, pokud není v mapě

@@ -275,6 +275,7 @@ namespace Dalrabex.Helpers
 
 
             }
+            this.XsdTemplates = this.XsdTemplates.Select(x => x.Trim()).ToList(); // GetFiles spojuje cesty ", "
 
 
 

@@ -2,7 +2,6 @@ using Microsoft.Win32;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Forms;
-using Dalrabex.Common.Extensions;
 using Dalrabex.Enums;
 
 namespace Dalrabex.Helpers
