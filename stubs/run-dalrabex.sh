@@ -1,9 +1,9 @@
 #!/bin/bash
 # Stand-in for starting Dalrabex.exe on Windows: runs the built Dalrabex under Mono with the given UctoXml.xml
 # as its config, from the config's folder, on the Windows host stand-ins of stubs/WinHost (kernel32, uname, registry).
-# Usage: stubs/run-dalrabex.sh <path/to/UctoXml.xml>   (app.log and config_err.txt are copied beside the config)
+# Usage: stubs/run-dalrabex.sh <path/to/UctoXml.xml>   (DALRABEX_BIN: another build folder; app.log and config_err.txt are copied beside the config)
 here=$(cd "$(dirname "$0")" && pwd)
-out=$here/../002_Dalrabex/bin/Debug/net48
+out=${DALRABEX_BIN:-$here/../002_Dalrabex/bin/Debug/net48}
 cfg=$(realpath "$1") || exit 2
 run=$(mktemp -d)
 trap 'rm -rf "$run"' EXIT
