@@ -1,0 +1,20 @@
+using System.IO;
+using Xunit;
+
+// Job D10: a config that lacks a required key and names a missing CSV ends with the errors in the status file.
+public class ConfigErrorTests
+{
+    [Fact]
+    public void MissingKeyAndCsvAreListedAndNoXmlIsWritten()
+    {
+        string dir = DalrabexRun.Sample("CONFIG_ERR");
+        string output = DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
+
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001);
+        Assert.StartsWith("ERROR", status.TrimStart('\uFEFF'));
+        Assert.Contains("Chybí povinný atribut: outputXml", status);
+        Assert.Contains("Vstupní CSV soubor nebyl nalezen: chybi.csv", status);
+        Assert.Contains(".NET : .NET Framework 4.8", output);
+        Assert.Empty(Directory.GetFiles(dir, "out_*.xml"));
+    }
+}
