@@ -38,7 +38,7 @@ namespace Dalrabex.Helpers
             if (element == null || string.IsNullOrWhiteSpace(element.XmlPath))
                 return;
 
-            Elements[element.XmlPath] = element;
+            _elements[element.XmlPath] = element;
         }
 
         public bool TryGet(string path, out XsdElementInfo info)
