@@ -28,6 +28,7 @@ namespace Dalrabex.Common.ZP.HOZ
         {
             this._identifikacePredmetuPodaniText = "Hromadné oznámení zaměstnavatele 2026+";
             this._identifikacePredmetuPodaniKod = "882b97d9-3a41-4552-887b-3942ae92c3ea";
+            this._seznamZmenZamestnancu = new System.Collections.Generic.List<zmenaZamestnanceTyp>();
         }
 
         /// <remarks/>

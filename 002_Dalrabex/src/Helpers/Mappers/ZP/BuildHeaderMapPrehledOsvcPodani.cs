@@ -37,6 +37,8 @@ namespace Dalrabex.Helpers.Mappers.ZP
             { "mesic", "seznamMesicu.mesic" },
             { "klicRadku", "stanovenePojistneOSVC.klicRadku" },
             { "hodnotaRadku", "stanovenePojistneOSVC.hodnotaRadku" },
+            { "seznamRadku.klicRadku", "vyrovnaniZalohPojistne.seznamRadku.klicRadku" },
+            { "seznamRadku.hodnotaRadku", "vyrovnaniZalohPojistne.seznamRadku.hodnotaRadku" },
             { "castkaPreplatkuVratit", "vyrovnaniZalohPojistne.castkaPreplatkuVratit" },
             { "novaVyseZalohy", "vyseZalohy.novaVyseZalohy" }
         };
