@@ -627,7 +627,7 @@ namespace Dalrabex.Common
                         }
                         else
                         {
-                            convertedValue = Convert.ChangeType(SecurityElement.Escape(value), finalProp.PropertyType);
+                            convertedValue = ConvertToType(SecurityElement.Escape(value), finalProp.PropertyType);
                         }
                     }
                     catch
@@ -680,11 +680,34 @@ namespace Dalrabex.Common
                         next = Activator.CreateInstance(prop.PropertyType);
                         prop.SetValue(obj, next, null);
                     }
+                    // seznam na cestě: hodnota (seznamMesicu.mesic) se přidá, údaj jde do poslední položky (novou, když ho poslední už má)
+                    if (next is System.Collections.IList list)
+                    {
+                        var itemType = prop.PropertyType.GetGenericArguments()[0];
+                        if (itemType.IsValueType || itemType == typeof(string))
+                        {
+                            list.Add(ConvertToType(value, itemType));
+                            return true;
+                        }
+                        var old = list.Count == 0 ? null : itemType.GetProperty(props[i + 1])?.GetValue(list[list.Count - 1], null);
+                        if (list.Count == 0 || (!IsDefaultValue(old, old?.GetType()) && !(old is System.Collections.IList)))
+                            list.Add(Activator.CreateInstance(itemType));
+                        next = list[list.Count - 1];
+                    }
                     obj = next;
                 }
 
                 var finalProp = obj.GetType().GetProperty(props.Last());
                 if (finalProp == null) return false;
+
+                // seznam hodnot (rodneCisloDitete): hodnota se přidá
+                if (typeof(System.Collections.IList).IsAssignableFrom(finalProp.PropertyType))
+                {
+                    var values = (System.Collections.IList)(finalProp.GetValue(obj, null) ?? Activator.CreateInstance(finalProp.PropertyType));
+                    values.Add(ConvertToType(value, finalProp.PropertyType.GetGenericArguments()[0]));
+                    finalProp.SetValue(obj, values, null);
+                    return true;
+                }
 
                 // konverze stringu na cílový typ
                 object convertedValue = value;
@@ -696,7 +719,9 @@ namespace Dalrabex.Common
 
                         if (targetType.IsEnum)
                         {
-                            convertedValue = Enum.Parse(targetType, value, ignoreCase: true);
+                            // kód z CSV (např. pojišťovna 207) je XmlEnum členu výčtu (Item207)
+                            var member = targetType.GetFields().FirstOrDefault(f => f.GetCustomAttribute<System.Xml.Serialization.XmlEnumAttribute>()?.Name == value);
+                            convertedValue = member != null ? member.GetValue(null) : Enum.Parse(targetType, value, ignoreCase: true);
                         }
                         else if (targetType == typeof(int))
                         {
@@ -704,7 +729,7 @@ namespace Dalrabex.Common
                         }
                         else if (targetType == typeof(decimal))
                         {
-                            convertedValue = decimal.Parse(value);
+                            convertedValue = decimal.Parse(value.Replace(',', '.'), CultureInfo.InvariantCulture);
                         }
                         else if (targetType != typeof(string))
                         {
@@ -978,10 +1003,9 @@ namespace Dalrabex.Common
                     return true;
                 }
 
-                // pokud nemáš mapping → log, ale nepad
-                Logger.Warn($"REGZEC unmapped path: {path}");
-
-                return true;
+                // pokud nemáš mapping → hodnota se do XML nedostane, ohlásit
+                error = $"REGZEC: pro cestu {path} není setter, hodnota '{value}' se do XML nezapíše";
+                return false;
             }
             catch (Exception ex)
             {

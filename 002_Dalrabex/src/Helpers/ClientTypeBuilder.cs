@@ -16,7 +16,8 @@ namespace Dalrabex.Helpers
 
         public ClientTypeBuilder()
         {
-            _client = new clientType();
+            // části klienta vznikají až při naplnění (konstruktor clientType je zakládá prázdné)
+            _client = new clientType { name = null, birth = null, stat = null, adr = null, fdr = null, cdr = null, rdr = null, taxidrezid = null, proofid = null };
         }
 
         // client/@bno – členění státu

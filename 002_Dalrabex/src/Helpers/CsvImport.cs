@@ -9,6 +9,8 @@ using Dalrabex.Common.CSSZ.PVPOJ25V2;
 using Dalrabex.Common.CSSZ.REGZEC25;
 using Dalrabex.Common.CSSZ.REGZELDOPL25;
 using Dalrabex.Common.MPSV.PoskytnutiPrijmuV1;
+using Dalrabex.Common.ZP.HOZ;
+using Dalrabex.Common.ZP.PPPZ;
 using Dalrabex.Common.ZP.Prehled;
 using Dalrabex.Helpers.Import;
 using Dalrabex.Helpers.Mappers.JMHZ;
@@ -58,6 +60,11 @@ namespace Dalrabex.Helpers
             ImportList(filePath, request.prijmy, delimiter, encoding);
         }
 
+        public static void ImportEmployeeFile(string filePath, oznameniOPojistencichZamestnavateleTyp hoz, char delimiter, int encoding)
+        {
+            ImportList(filePath, hoz.seznamZmenZamestnancu, delimiter, encoding);
+        }
+
         public static void ImportMainFile_REGZEC(string filePath, regzecType regzec, ObjectImporter importer, char delimiter, int encoding)
         {
             ImportMainFile_REGZEC(filePath, () => importer.RegzecContext?.StartNewEmployee(), regzec, importer, delimiter, encoding);
@@ -90,7 +97,7 @@ namespace Dalrabex.Helpers
             if (value.Length == 0)
                 return null;
 
-            if (target is prehledOSVCTyp)
+            if (target is prehledOSVCTyp || target is oznameniOPojistencichZamestnavateleTyp || target is prehledPlatbyZamestnavateleTyp)
                 return importer.SetValueByPathPrehledOSVC_ZP(target, header, value, out error) ? null : error;
 
             return importer.SetValueByPathOldVersion(target, header, value, out error) ? null : error;
