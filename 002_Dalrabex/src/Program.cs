@@ -200,7 +200,7 @@ namespace Dalrabex
                                 }
                             }
 
-                            SaveToJmhzStatusFile(_config.ResultsFile, _errors, _xmlErrors, _wsErrors, _config.ResultsFileEncoding);
+                            File.WriteAllText(_config.ResultsFile, sb.ToString(), Encoding.GetEncoding(_config.ResultsFileEncoding));
                         }
                     }
                     else if( _config.XmlType == XmlTypes.JMHZ)
@@ -243,7 +243,7 @@ namespace Dalrabex
                             }
                             if( _jmhzErrors.Any())
                             {
-                                sb.AppendLine(BuildJmhzReport(_jmhzErrors));
+                                _wsErrors.Add(BuildJmhzReport(_jmhzErrors));
                             }
 
                             SaveToJmhzStatusFile(_config.ResultsFile, _errors, _xmlErrors, _wsErrors, _config.ResultsFileEncoding);
@@ -717,6 +717,12 @@ namespace Dalrabex
                         _config.CsvDelimiter,
                         _config.CsvEncoding
                         );
+            CsvImport.ImportEmployeeFile(
+                        _config.InputCsvFiles[1],
+                        _hoz,
+                        _config.CsvDelimiter,
+                        _config.CsvEncoding
+                        );
             ExportToXml(_hoz, _config.OutputXml, _config.OutputXmlEncoding, true);
 
             Thread.Sleep(500);
@@ -744,6 +750,37 @@ namespace Dalrabex
 
         private static void ProcessPPPZ()
         {
+            Logger.Info("=== PPPZ import START ===");
+            CsvImport.ImportMainFile(
+                        _config.InputCsvFiles[0],
+                        _pppz,
+                        _importer,
+                        _config.CsvDelimiter,
+                        _config.CsvEncoding
+                        );
+            ExportToXml(_pppz, _config.OutputXml, _config.OutputXmlEncoding, true);
+
+            Thread.Sleep(500);
+            ValidateXmlServicePPPZ();
+            if (_xmlErrors.Count == 0)
+            {
+                ExportToXml(_pppz, _config.OutputXml, _config.OutputXmlEncoding, true);
+            }
+
+            if (_xmlErrors.Count == 0)
+            {
+                Console.WriteLine("✅ XML je platné podle schématu.");
+                Console.WriteLine();
+            }
+            else
+            {
+                Console.WriteLine("❌ Nalezeny chyby:");
+                foreach (string error in _xmlErrors)
+                {
+                    Console.WriteLine(" - " + error);
+                }
+            }
+            Logger.Info("=== PPPZ import END ===");
         }
         private static void ProcessPrehledOSVC_ZP()
         {
@@ -761,15 +798,6 @@ namespace Dalrabex
                             _importer,
                             _config.CsvDelimiter,
                             _config.CsvEncoding);
-
-            _prehledOsvcZp.prohlaseniRezimPojistneho.Add(new seznamProhlaseniRezimPojTypProhlaseni()
-            {
-                klicProhlaseni = "",
-                rodneCisloDitete = new List<string> { "1234567890" },
-                seznamMesicu = new List<int> { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 }
-            });
-
-            _prehledOsvcZp.vyrovnaniZalohPojistne.seznamRadku.Add(new seznamRadkuHodnotTypRadekHodnoty() { hodnotaRadku = (decimal)2561.4, klicRadku = 6 });
 
             ExportToXml(_prehledOsvcZp, _config.OutputXml, _config.OutputXmlEncoding, true);
 
@@ -3930,6 +3958,8 @@ namespace Dalrabex
 
         private static void ProcessJMHZ()
         {
+            _jmhz = ProcessAll();
+
             _jmhz.VENDOR =
                 new jmhzTypeVENDOR();
 
@@ -3952,8 +3982,6 @@ namespace Dalrabex
                 _config.SenderEmailNotification;
 
             _jmhz.verze = "2.0";
-
-            _jmhz = ProcessAll();
 
             ExportToXml(_jmhz, _config.OutputXml, _config.OutputXmlEncoding, true);
 
@@ -4310,8 +4338,8 @@ namespace Dalrabex
             }
             catch (HttpRequestException ex)
             {
-                Logger.Warn("CSSZ validační služba HTTP chyba.");
-                Logger.Warn(ex.Message);
+                Logger.Error("CSSZ validační služba HTTP chyba.");
+                Logger.Error(ex.Message);
             }
             catch (Exception ex)
             {

@@ -40,6 +40,12 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
                     throw new JmhzDataException("Neznámý root", parts[0], value);
             }
 
+            if (path.Contains("["))
+            {
+                ApplyOsoba(current, string.Join(".", parts, 1, parts.Length - 1), value);
+                return;
+            }
+
             for (int i = 1; i < parts.Length; i++)
             {
                 var prop = current.GetType()
@@ -261,14 +267,14 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
                     return null;
                 }
 
-                if (decimal.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal invariant))
-                {
-                    return invariant;
-                }
-
                 if (decimal.TryParse(value, NumberStyles.Any, CultureInfo.GetCultureInfo("cs-CZ"), out decimal cz))
                 {
                     return cz;
+                }
+
+                if (decimal.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal invariant))
+                {
+                    return invariant;
                 }
 
                 throw new JmhzDataException("Neplatné číslo", type.Name, value);
@@ -282,14 +288,14 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
                     return null;
                 }
 
-                if (DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime invariant))
-                {
-                    return invariant;
-                }
-
                 if (DateTime.TryParse(value, CultureInfo.GetCultureInfo("cs-CZ"), DateTimeStyles.None, out DateTime cz))
                 {
                     return cz;
+                }
+
+                if (DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime invariant))
+                {
+                    return invariant;
                 }
 
                 throw new JmhzDataException("Neplatné datum", type.Name, value);
@@ -393,7 +399,7 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
                 }
             }
 
-            return value;
+            return type.IsPrimitive ? Convert.ChangeType(value, type, CultureInfo.InvariantCulture) : value;
         }
     }
 }

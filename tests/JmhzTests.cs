@@ -1,0 +1,115 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using Dalrabex.Common.CSSZ.JMHZ;
+using Dalrabex.Enums;
+using Dalrabex.Helpers.Mappers.JMHZ;
+using Dalrabex.Logging;
+using Xunit;
+
+// Job D3: MHA, MHC, MHB, MH2, MH3, MH4 .CSV -> jmhz XML -> ČSSZ validation service -> status file.
+public class JmhzTests
+{
+    static readonly XNamespace N1 = "http://schemas.cssz.cz/JMHZ/podani/1.0", So = "http://schemas.cssz.cz/JMHZ/souhrn/1.0",
+        Pv = "http://schemas.cssz.cz/JMHZ/PVPOJ/1.0", F = "http://schemas.cssz.cz/JMHZ/form/1.0";
+
+    [Fact]
+    public void SampleIsWrittenWithItsValuesAndValid()
+    {
+        int port = DalrabexRun.FreePort();
+        string dir = DalrabexRun.Sample("JMHZ", port);
+        using (DalrabexRun.Service(port))
+            DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
+
+        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001).Trim('\uFEFF', '\r', '\n'));
+        XElement root = XDocument.Load(Path.Combine(dir, "out_jmhz.xml")).Root;
+        Assert.Equal("2.0", (string)root.Attribute("verze"));
+        Assert.Equal("Dalrabex", (string)root.Element(N1 + "VENDOR").Attribute("productName"));
+        Assert.Equal("2025-04-07", root.Element(N1 + "hlavicka").Element(N1 + "datumVyplneni").Value);
+        Assert.Equal("P", root.Descendants(So + "typKolektSmlouvy").Single().Value);
+        Assert.Equal("17145", root.Element(N1 + "PVPOJ").Element(Pv + "pojistneUhrada").Value);
+
+        var forms = root.Descendants(N1 + "formularOsoby").ToList();
+        Assert.Equal(2, forms.Count);
+        XElement bp = forms[0].Element(N1 + "bezPriznaku");
+        Assert.Equal(new[] { "Jana", "1985-03-05" }, new[] { "jmeno", "datumNarozeni" }.Select(e => bp.Element(F + "identifikace").Element(F + e).Value));
+        Assert.Equal("500", bp.Descendants(F + "prispevekZelSporeniOsvob").Single().Value);
+        Assert.Equal("1200", bp.Descendants(F + "preplatekRok").Single().Value);
+        Assert.Equal("168.5", bp.Descendants(F + "stanovenyFond").Single().Value);
+        Assert.Equal("1A", bp.Descendants(F + "eldp").Single().Element(F + "kod").Value);
+        Assert.Equal(new[] { "Marie", "Petr", "Karel", "Eva", "Anna" }, bp.Descendants(F + "jmeno").Skip(1).Select(e => e.Value));
+        Assert.Equal("1234567890", forms[1].Element(N1 + "cinnostKS").Element(F + "identifikace").Element(F + "ikMpsv").Value);
+    }
+
+    // Import errors end the run in ERROR and the status file names the file, row, column, value and reason.
+    [Theory]
+    [InlineData("MH3.CSV", "a1b2c3d4-0001-4000-8000-000000000001;1A", "a1b2c3d4-0009-4000-8000-000000000009;1A", "Osoba nenalezena")]
+    [InlineData("MH2.CSV", ";05.03.1985;", ";35.03.1985;", "Pole: DatNar056")]
+    [InlineData("MH2.CSV", "001;1;", "001;0;", "Neznámý Form")]
+    public void ImportMistakeIsNamed(string file, string from, string to, string expected)
+    {
+        string dir = DalrabexRun.Sample("JMHZ", DalrabexRun.FreePort());
+        string csv = Path.Combine(dir, file);
+        File.WriteAllText(csv, File.ReadAllText(csv).Replace(from, to));
+        DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
+
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001);
+        Assert.StartsWith("ERROR", status.TrimStart('\uFEFF'));
+        Assert.Contains("Soubor: " + file, status);
+        Assert.Contains(expected, status);
+    }
+
+    // CSV values in Czech form (d.M.yyyy, decimal comma, A/N) or invariant form become the member's type.
+    [Theory]
+    [InlineData(typeof(eldpTypeEldp), "platnostOd", "05.03.2025", "2025-03-05")]
+    [InlineData(typeof(eldpTypeEldp), "platnostOd", "2025-03-05", "2025-03-05")]
+    [InlineData(typeof(fondPracovniDobyType), "stanovenyFond", "168,5", "168.5")]
+    [InlineData(typeof(fondPracovniDobyType), "stanovenyFond", "168.5", "168.5")]
+    [InlineData(typeof(rocniUhrnyTypeVysledekRocnihoZuctovani), "preplatekRok", "1200", "1200")]
+    [InlineData(typeof(rocniUhrnyTypeVysledekRocnihoZuctovani), "uplatnenaSlevaNaPartnera", "A", "True")]
+    [InlineData(typeof(prohlaseniPoplatnikaDaneTypeZvyhodneniDetiMesicVyzivovaneDite), "poradi", "2", "Item2")]
+    public void ValueIsConverted(Type type, string member, string value, string expected)
+    {
+        object target = Activator.CreateInstance(type);
+        new JmhzMapper().ApplyOsoba(target, member, value);
+
+        object result = type.GetProperty(member).GetValue(target);
+        Assert.Equal(expected, result is DateTime d ? d.ToString("yyyy-MM-dd") : Convert.ToString(result, CultureInfo.InvariantCulture));
+    }
+
+    [Theory]
+    [InlineData(typeof(eldpTypeEldp), "platnostOd", "35.03.2025", "Neplatné datum")]
+    [InlineData(typeof(fondPracovniDobyType), "stanovenyFond", "12x", "Neplatné číslo")]
+    [InlineData(typeof(rocniUhrnyTypeVysledekRocnihoZuctovani), "uplatnenaSlevaNaPartnera", "X", "Nelze převést na bool")]
+    [InlineData(typeof(eldpTypeEldp), "neznamy", "1", "Property nenalezena")]
+    public void RefusedValueIsNamed(Type type, string member, string value, string expected)
+    {
+        var ex = Assert.Throws<JmhzDataException>(() => new JmhzMapper().ApplyOsoba(Activator.CreateInstance(type), member, value));
+        Assert.Equal(expected, ex.Message);
+    }
+
+    // MH2's Form column chooses the one form of the person; forms the classes lack stop the job.
+    [Theory]
+    [InlineData(JmhzFormType.BezPriznaku, "bezPriznaku")]
+    [InlineData(JmhzFormType.Pestoun, "pestoun")]
+    [InlineData(JmhzFormType.CinnostKS, "cinnostKS")]
+    [InlineData(JmhzFormType.Vezen, null)]
+    public void FormCodeChoosesTheForm(JmhzFormType code, string form)
+    {
+        MethodInfo choice = typeof(JmhzMapper).Assembly.GetType("Dalrabex.Program").GetMethod("CreateChoiceObject", BindingFlags.NonPublic | BindingFlags.Static);
+        var osoba = new jmhzTypeFormularOsoby { cinnostKS = new cinnostKSType() };
+
+        if (form == null)
+        {
+            var ex = Assert.Throws<TargetInvocationException>(() => choice.Invoke(null, new object[] { osoba, code }));
+            Assert.Equal("Neznámý typ formuláře: Vezen", ex.InnerException.Message);
+            return;
+        }
+        object entry = choice.Invoke(null, new object[] { osoba, code });
+        Assert.Same(entry, typeof(jmhzTypeFormularOsoby).GetProperty(form).GetValue(osoba));
+        Assert.Single(new object[] { osoba.bezPriznaku, osoba.pestoun, osoba.cinnostKS }, f => f != null);
+    }
+}
