@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 
@@ -41,23 +40,6 @@ namespace Dalrabex.Common
             var text = Convert.ToString(value, CultureInfo.InvariantCulture);
             var pos = text.IndexOf('.');
             return pos < 0 || text.Length - pos - 1 <= Digits;
-        }
-    }
-
-    /// <summary>Délka každé položky seznamu řetězců.</summary>
-    public class StringLengthListAttribute : StringLengthAttribute
-    {
-        public StringLengthListAttribute(int maximumLength) : base(maximumLength) {}
-
-        public override bool IsValid(object value)
-        {
-            if (value is null) return true;
-            foreach (var item in (value as IEnumerable<string>))
-            {
-                if (item.Length > this.MaximumLength) return false;
-                if (item.Length < this.MinimumLength) return false;
-            }
-            return true;
         }
     }
 }
