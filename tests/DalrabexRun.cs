@@ -6,6 +6,9 @@ using System.Net.Sockets;
 using System.Text;
 using Xunit;
 
+// xvfb-run -a picks its display number racily: the programs' runs go one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // Runs Dalrabex as a child process (stubs/run-dalrabex.sh) on a copy of a sample, and the ČSSZ validation stand-in.
 public static class DalrabexRun
 {
