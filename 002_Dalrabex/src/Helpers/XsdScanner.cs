@@ -122,10 +122,7 @@ namespace Dalrabex.Helpers
             {
                 XmlPath = info.Path,
                 IsAttribute = info.IsAttribute,
-                IsOptional = optional,
-                XsdType = info.DataTypeName,
-                Documentation = info.Description,
-                Ids = id.Success ? new List<string> { info.XsdId } : new List<string>()
+                IsOptional = optional
             });
         }
 

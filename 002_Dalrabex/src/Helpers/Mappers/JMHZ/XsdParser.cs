@@ -9,7 +9,7 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
 {
     /// <summary>
     /// Načte XSD šablony a sestaví strom XsdNode od kořenového elementu
-    /// (cesty, povinnost, volby xs:choice, omezení a ID údajů z dokumentace "(ID 10051)").
+    /// (cesty, povinnost, volby xs:choice, délka a ID údajů z dokumentace "(ID 10051)").
     /// </summary>
     public class XsdParser
     {
@@ -118,8 +118,6 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
             if (texts.Count == 0)
                 return;
 
-            node.Documentation = string.Join(" ", texts);
-            node.DocumentationValues = texts;
             node.DocMappings = new List<DocMapping>();
 
             foreach (var text in texts)
@@ -145,18 +143,10 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
             if (restriction == null)
                 return;
 
-            node.BaseType = restriction.BaseTypeName.Name;
-
             foreach (var facet in restriction.Facets)
             {
                 if (facet is XmlSchemaLengthFacet || facet is XmlSchemaMaxLengthFacet)
                     node.Length = int.Parse(((XmlSchemaFacet)facet).Value, CultureInfo.InvariantCulture);
-                else if (facet is XmlSchemaPatternFacet pattern)
-                    node.Pattern = pattern.Value;
-                else if (facet is XmlSchemaFractionDigitsFacet fraction)
-                    node.FractionDigits = int.Parse(fraction.Value, CultureInfo.InvariantCulture);
-                else if (facet is XmlSchemaTotalDigitsFacet total)
-                    node.TotalDigits = int.Parse(total.Value, CultureInfo.InvariantCulture);
             }
         }
     }
