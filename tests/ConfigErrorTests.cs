@@ -10,8 +10,8 @@ public class ConfigErrorTests
         string dir = DalrabexRun.Sample("CONFIG_ERR");
         string output = DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001);
-        Assert.StartsWith("ERROR", status.TrimStart('\uFEFF'));
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"));
+        Assert.StartsWith("ERROR", status);
         Assert.Contains("Chybí povinný atribut: outputXml", status);
         Assert.Contains("Vstupní CSV soubor nebyl nalezen: chybi.csv", status);
         Assert.Contains(".NET : .NET Framework 4.8", output);

@@ -67,8 +67,8 @@ public static class DalrabexRun
         }
     }
 
-    // Reads a file the program wrote (status file in its code page).
-    public static string Read(string path, int codepage = 852) => File.ReadAllText(path, Encoding.GetEncoding(codepage));
+    // Reads a status file the samples write in UTF-8 (resultsFileEncoding 65001), without its byte order mark.
+    public static string Read(string path) => File.ReadAllText(path, Encoding.UTF8).TrimStart('\uFEFF');
 
     public static int FreePort()
     {

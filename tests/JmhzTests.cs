@@ -24,7 +24,7 @@ public class JmhzTests
         using (DalrabexRun.Service(port))
             DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001).Trim('\uFEFF', '\r', '\n'));
+        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt")).Trim('\r', '\n'));
         XElement root = XDocument.Load(Path.Combine(dir, "out_jmhz.xml")).Root;
         Assert.Equal("2.0", (string)root.Attribute("verze"));
         Assert.Equal("Dalrabex", (string)root.Element(N1 + "VENDOR").Attribute("productName"));
@@ -56,8 +56,8 @@ public class JmhzTests
         File.WriteAllText(csv, File.ReadAllText(csv).Replace(from, to));
         DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001);
-        Assert.StartsWith("ERROR", status.TrimStart('\uFEFF'));
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"));
+        Assert.StartsWith("ERROR", status);
         Assert.Contains("Soubor: " + file, status);
         Assert.Contains(expected, status);
     }

@@ -21,11 +21,11 @@ public class JmhzValidaceTests
             DalrabexRun.Run(Path.Combine(dir, "UctoXml_chyby.xml"));
         }
 
-        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001).Trim('\uFEFF', '\r', '\n'));
+        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt")).Trim('\r', '\n'));
         Assert.Contains("jmhz_validni.xml", File.ReadAllText(Path.Combine(dir, "jmhz_validni.zip"), Encoding.ASCII));
 
-        string status = DalrabexRun.Read(Path.Combine(dir, "out_status_chyby.txt"), 65001);
-        Assert.StartsWith("ERROR", status.TrimStart('\uFEFF'));
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status_chyby.txt"));
+        Assert.StartsWith("ERROR", status);
         int[] at = { status.IndexOf("GUID zaměstnance: " + Form1), status.IndexOf("1985-02-30"),
                      status.IndexOf("GUID zaměstnance: " + Form2), status.IndexOf("168,5") };
         Assert.True(at[0] >= 0 && at.SequenceEqual(at.OrderBy(i => i)), status);

@@ -16,7 +16,7 @@ public class MpsvTests
         string dir = DalrabexRun.Sample("POPRIJ");
         DalrabexRun.Run(Path.Combine(dir, config));
 
-        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, statusFile), 65001).Trim('\uFEFF', '\r', '\n'));
+        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, statusFile)).Trim('\r', '\n'));
         var doc = XDocument.Load(Path.Combine(dir, xml));
         Assert.Equal("true", doc.Root.Element(Ns + "bylZamestnancem").Value);
         Assert.Equal("Nováková", doc.Root.Element(Ns + "zamestnanec").Element(Ns + "prijmeni").Value);
@@ -32,8 +32,8 @@ public class MpsvTests
         File.WriteAllText(csv, File.ReadAllText(csv).Replace(";true;", ";ano;"));
         DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        string status = DalrabexRun.Read(Path.Combine(dir, "out_status_poprij.txt"), 65001);
-        Assert.StartsWith("ERROR", status.TrimStart('\uFEFF'));
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status_poprij.txt"));
+        Assert.StartsWith("ERROR", status);
         Assert.Contains("sloupec bylZam = 'ano'", status);
         Assert.False(File.Exists(Path.Combine(dir, "out_poprij.xml")));
     }

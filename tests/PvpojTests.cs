@@ -18,7 +18,7 @@ public class PvpojTests
         string dir = DalrabexRun.Sample("PVPOJ25");
         DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001).Trim('\uFEFF', '\r', '\n'));
+        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt")).Trim('\r', '\n'));
         var prehled = XDocument.Load(Path.Combine(dir, "out_pvpoj.xml")).Root.Element(Ns + "prehled");
         Assert.Equal("S", prehled.Attribute("typPrehledu").Value);
         Assert.Equal("100000.50", prehled.Element(Ns + "pojistne").Element(Ns + "zakladZamestnavateleA").Value);
@@ -35,8 +35,8 @@ public class PvpojTests
         File.WriteAllText(csv, File.ReadAllText(csv).Replace(";15.04.2025;", ";31.13.2025;"));
         DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001);
-        Assert.StartsWith("ERROR", status.TrimStart('\uFEFF'));
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"));
+        Assert.StartsWith("ERROR", status);
         Assert.Contains("sloupec datVyp = '31.13.2025'", status);
         Assert.False(File.Exists(Path.Combine(dir, "out_pvpoj.xml")));
     }

@@ -23,7 +23,7 @@ public class RegzecTests
         using (DalrabexRun.Service(port))
             DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001).Trim('\uFEFF', '\r', '\n'));
+        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt")).Trim('\r', '\n'));
         var emps = XDocument.Load(Path.Combine(dir, "out_regzec.xml")).Descendants(Ns + "employee").ToList();
         Assert.Equal(new[] { "1", "2" }, emps.Select(e => (string)e.Attribute("sqnr")));
         XElement c1 = emps[0].Element(Ns + "client"), c2 = emps[1].Element(Ns + "client");
@@ -53,8 +53,8 @@ public class RegzecTests
         using (DalrabexRun.Service(port))
             DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001);
-        Assert.StartsWith("ERROR", status.TrimStart('\uFEFF'));
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"));
+        Assert.StartsWith("ERROR", status);
         Assert.Contains(expected, status);
     }
 

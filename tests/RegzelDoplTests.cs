@@ -17,7 +17,7 @@ public class RegzelDoplTests
         string dir = DalrabexRun.Sample("REGZELDOPL25");
         DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001).Trim('\uFEFF', '\r', '\n'));
+        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt")).Trim('\r', '\n'));
         var form = XDocument.Load(Path.Combine(dir, "out_regzeldopl.xml")).Root.Element(Ns + "formular");
         Assert.Equal("115", form.Element(Ns + "hlavicka").Element(Ns + "kodPracovisteCSSZ").Value);
         Assert.Equal("1234567890", form.Element(Ns + "zamestnavatel").Element(Ns + "vs").Value);
@@ -35,8 +35,8 @@ public class RegzelDoplTests
         File.WriteAllText(csv, File.ReadAllText(csv).Replace(from, to));
         DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001);
-        Assert.StartsWith("ERROR", status.TrimStart('\uFEFF'));
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"));
+        Assert.StartsWith("ERROR", status);
         Assert.Contains(expected, status);
         Assert.Equal(xmlWritten, File.Exists(Path.Combine(dir, "out_regzeldopl.xml")));
     }

@@ -19,7 +19,7 @@ public class ZpTests
         string dir = DalrabexRun.Sample(job);
         DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001).Trim('\uFEFF', '\r', '\n'));
+        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt")).Trim('\r', '\n'));
         XDocument doc = XDocument.Load(Path.Combine(dir, outputXml));
         foreach (string pair in expected)
         {
@@ -36,8 +36,8 @@ public class ZpTests
         File.WriteAllText(csv, File.ReadAllText(csv).Replace("O;31.01.2026", "X;31.01.2026"));
         DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
 
-        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"), 65001);
-        Assert.StartsWith("ERROR", status.TrimStart('\uFEFF'));
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"));
+        Assert.StartsWith("ERROR", status);
         Assert.Contains("hoz_zmeny.csv", status);
         Assert.Contains("Řádek 4, sloupec kodzmeny = 'X'", status);
         Assert.False(File.Exists(Path.Combine(dir, "out_hoz.xml")));
