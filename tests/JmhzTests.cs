@@ -40,6 +40,7 @@ public class JmhzTests
         Assert.Equal("1200", bp.Descendants(F + "preplatekRok").Single().Value);
         Assert.Equal("168.5", bp.Descendants(F + "stanovenyFond").Single().Value);
         Assert.Equal("1A", bp.Descendants(F + "eldp").Single().Element(F + "kod").Value);
+        Assert.Equal(new[] { "DE", "HRB 12345", "Holzbau GmbH" }, bp.Descendants(F + "zahranicniOsoba").Single().Elements().Select(e => e.Value));
         Assert.Equal(new[] { "Marie", "Petr", "Karel", "Eva", "Anna" }, bp.Descendants(F + "jmeno").Skip(1).Select(e => e.Value));
         Assert.Equal("1234567890", forms[1].Element(N1 + "cinnostKS").Element(F + "identifikace").Element(F + "ikMpsv").Value);
     }

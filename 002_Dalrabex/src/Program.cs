@@ -2815,11 +2815,11 @@ namespace Dalrabex
 
                                         list.Add(docas);
                                     }
-                                    // z cesty cíle stačí název vlastnosti
+                                    // z cesty cíle stačí část za docasnePrideleni (bez indexu)
                                     string propertyName;
 
                                     int pos =
-                                        target.LastIndexOf('.');
+                                        target.IndexOf('.', target.IndexOf("docasnePrideleni"));
 
                                     if (pos >= 0)
                                     {
