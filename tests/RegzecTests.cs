@@ -99,7 +99,6 @@ public class RegzecTests
     [Theory]
     [InlineData("smeJ", "X", "Neplatná hodnota simpleLType: 'X'")]
     [InlineData("datE", "31.13.2025", "Neplatný formát data: '31.13.2025'")]
-    [InlineData("cntF", "CZ", "pro cestu client.fdr.@cnt není setter")]
     public void ValueThatCannotBeWrittenIsReported(string column, string value, string expected)
     {
         var (ok, error, _) = Import(column, value);

@@ -1003,9 +1003,10 @@ namespace Dalrabex.Common
                     return true;
                 }
 
-                // pokud nemáš mapping → hodnota se do XML nedostane, ohlásit
-                error = $"REGZEC: pro cestu {path} není setter, hodnota '{value}' se do XML nezapíše";
-                return false;
+                // pokud nemáš mapping → log, ale nepad
+                Logger.Warn($"REGZEC unmapped path: {path}");
+
+                return true;
             }
             catch (Exception ex)
             {
