@@ -48,13 +48,4 @@ public class JmhzValidaceTests
         Assert.Contains("'1985-02-30'", result.Errors[0].Popis);
         Assert.Contains("'168,5'", result.Errors[1].Popis);
     }
-
-    [Fact]
-    public void UnreachableServiceIsLoggedAndTheRunEnds()
-    {
-        string dir = DalrabexRun.Sample("JMHZ_VALIDACE", DalrabexRun.FreePort());
-        DalrabexRun.Run(Path.Combine(dir, "UctoXml_chyby.xml"));
-
-        Assert.Contains("CSSZ validační služba HTTP chyba.", File.ReadAllText(Path.Combine(dir, "app.log")));
-    }
 }

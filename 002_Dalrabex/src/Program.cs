@@ -4338,8 +4338,8 @@ namespace Dalrabex
             }
             catch (HttpRequestException ex)
             {
-                Logger.Error("CSSZ validační služba HTTP chyba.");
-                Logger.Error(ex.Message);
+                Logger.Warn("CSSZ validační služba HTTP chyba.");
+                Logger.Warn(ex.Message);
             }
             catch (Exception ex)
             {
