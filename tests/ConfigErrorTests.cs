@@ -17,4 +17,17 @@ public class ConfigErrorTests
         Assert.Contains(".NET : .NET Framework 4.8", output);
         Assert.Empty(Directory.GetFiles(dir, "out_*.xml"));
     }
+
+    // The report in Main's finally must not fail on the XSD the configuration already reported missing.
+    [Fact]
+    public void MissingXsdIsListed()
+    {
+        string dir = DalrabexRun.Sample("REGZEC25");
+        File.Delete(Path.Combine(dir, "..", "..", "xsd", "RegZec25.xsd"));
+        DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
+
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"));
+        Assert.StartsWith("ERROR", status);
+        Assert.Contains("XSD šablona nebyla nalezena: ../../xsd/RegZec25.xsd", status);
+    }
 }

@@ -17,8 +17,10 @@ namespace Dalrabex.Helpers
 
         public XmlValidationHelper(List<string> xsdFiles)
         {
+            // chybějící šablonu už ohlásila konfigurace (XSD šablona nebyla nalezena)
             foreach (var xsd in xsdFiles)
-                _schemas.Add(null, xsd);
+                if (File.Exists(xsd))
+                    _schemas.Add(null, xsd);
         }
 
         public List<string> Validate(string xml)
