@@ -45,10 +45,10 @@ public static class DalrabexRun
         foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
     }
 
-    // Runs the program with the given config; returns what it printed.
-    public static string Run(string config)
+    // Runs the program with the given config and switches, a newline on its input; returns what it printed.
+    public static string Run(string config, string switches = "")
     {
-        var psi = new ProcessStartInfo("bash", $"\"{Root}/stubs/run-dalrabex.sh\" \"{config}\"")
+        var psi = new ProcessStartInfo("bash", $"\"{Root}/stubs/run-dalrabex.sh\" \"{config}\" {switches}")
         {
             UseShellExecute = false,
             RedirectStandardOutput = true,
@@ -59,6 +59,7 @@ public static class DalrabexRun
         psi.EnvironmentVariables["DALRABEX_BIN"] = Path.Combine(Root, "002_Dalrabex", "bin", Bin, "net48");
         using (Process p = Process.Start(psi))
         {
+            p.StandardInput.WriteLine();
             p.StandardInput.Close();
             var stdout = p.StandardOutput.ReadToEndAsync();
             var stderr = p.StandardError.ReadToEndAsync();

@@ -25,6 +25,20 @@ public class PvpojTests
         Assert.Equal("2025-04-15", prehled.Element(Ns + "datumVyplneni").Value);
         Assert.Equal(new[] { "Dvořák", "Šťastná" }, prehled.Elements(Ns + "zamestnanec").Select(z => z.Element(Ns + "prijmeni").Value));
         Assert.Equal("60000.50", prehled.Element(Ns + "zamestnanec").Element(Ns + "vymerovaciZaklad").Value);
+        Assert.False(File.Exists(Path.Combine(dir, "app.log")));
+    }
+
+    // -d: Logger at Debug level, app.log beside the config; the run ends after the newline on its input.
+    [Fact]
+    public void DebugSwitchLogsTheImportIntoAppLog()
+    {
+        string dir = DalrabexRun.Sample("PVPOJ25");
+        DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"), "-d");
+
+        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt")).Trim('\r', '\n'));
+        string log = DalrabexRun.Read(Path.Combine(dir, "app.log"));
+        Assert.Contains("[INFO] SetValueByPathOldVersion: zaklA", log);
+        Assert.Contains("[INFO] SetValueByPath: prijmeni", log);
     }
 
     [Fact]
