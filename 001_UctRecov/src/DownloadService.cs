@@ -71,8 +71,6 @@ namespace UctRecov
         /// </summary>
         private void _webClient_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            _downloadComplete = true;
-
             if (e.Error != null)
             {
                 Exception = e.Error;
@@ -84,6 +82,9 @@ namespace UctRecov
                 _ui.ShowEmptyRow();
                 _ui.ShowMessage("... ", "Stahování bylo dokončeno", " ...");
             }
+
+            // Až po zapsání chyby, čekající smyčka v DownloadByAsync ji pak uvidí
+            _downloadComplete = true;
 
             Thread.Sleep(100);
         }
@@ -103,13 +104,14 @@ namespace UctRecov
         /// </summary>
         public string GetLinkForSetupFile(string url)
         {
-            WebClient webClient = new WebClient();
-
             string result = "";
 
             try
             {
-                result = webClient.DownloadString(url);
+                using (WebClient webClient = new WebClient())
+                {
+                    result = webClient.DownloadString(url);
+                }
             }
             catch (Exception ex)
             {

@@ -17,6 +17,8 @@ namespace UctRecov
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                new TextUi().WaitForKeypress();
+                Environment.Exit(-1);
             }
         }
 

@@ -40,6 +40,7 @@ namespace UctRecov
             using (var wc = new WebClient())
             {
                 wc.DownloadProgressChanged += Wc_DownloadProgressChanged;
+                wc.DownloadFileCompleted += Wc_DownloadFileCompleted;
 
                 wc.DownloadFileAsync(new Uri(_url), _output);
 
@@ -70,12 +71,22 @@ namespace UctRecov
         }
 
         /// <summary>
+        /// Stažení skončilo, i bez délky obsahu, chybou nebo zrušením
+        /// </summary>
+        private void Wc_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+        {
+            _downloadComplete = true;
+        }
+
+        /// <summary>
         /// Stahuje string obsah URL
         /// </summary>
         public string GetLink(string url)
         {
-            WebClient webClient = new WebClient();
-            return webClient.DownloadString(url);
+            using (WebClient webClient = new WebClient())
+            {
+                return webClient.DownloadString(url);
+            }
         }
 
         public bool UrlExists(string url)
