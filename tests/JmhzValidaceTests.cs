@@ -32,6 +32,19 @@ public class JmhzValidaceTests
         Assert.False(File.Exists(Path.Combine(dir, "jmhz_chyby.zip")));
     }
 
+    // With the service unreachable the XML is not checked: the status says so and no .zip is written.
+    [Fact]
+    public void UnreachableServiceEndsInErrorWithoutZip()
+    {
+        string dir = DalrabexRun.Sample("JMHZ_VALIDACE", DalrabexRun.FreePort());
+        DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
+
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"));
+        Assert.StartsWith("ERROR", status);
+        Assert.Contains("Podání se nepodařilo ověřit ČSSZ validační službou.", status);
+        Assert.False(File.Exists(Path.Combine(dir, "jmhz_validni.zip")));
+    }
+
     [Fact]
     public async Task ClientTurnsAnswerWithErrorsIntoErrorsWithTheirFields()
     {

@@ -58,6 +58,17 @@ public class RegzecTests
         Assert.Contains(expected, status);
     }
 
+    [Fact]
+    public void UnreachableServiceEndsInError()
+    {
+        string dir = DalrabexRun.Sample("REGZEC25", DalrabexRun.FreePort());
+        DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
+
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"));
+        Assert.StartsWith("ERROR", status);
+        Assert.Contains("1) Podání se nepodařilo ověřit ČSSZ validační službou.", status);
+    }
+
     // One CSV row through the header map, ObjectImporter's REGZEC setters and the builders; an empty row first.
     static (bool ok, string error, employeeType emp) Import(params string[] cells)
     {

@@ -4250,6 +4250,7 @@ namespace Dalrabex
                 }
 
                 Logger.Info("Validace formálně logických kontrol OK.");
+                return;
             }
             catch (TaskCanceledException ex)
             {
@@ -4266,6 +4267,8 @@ namespace Dalrabex
                 Logger.Error("Neočekávaná chyba při volání ČSSZ validační služby.");
                 Logger.Error(ex.ToString());
             }
+
+            _wsErrors.Add("Podání se nepodařilo ověřit ČSSZ validační službou.");
         }
 
         private static async Task<List<WsValidationMessage>> ValidateCsszServiceAsyncJmhz(
@@ -4347,6 +4350,7 @@ namespace Dalrabex
                 Logger.Error(ex.ToString());
             }
 
+            messages.Add(new WsValidationMessage { Kod = "000", Popis = "Podání se nepodařilo ověřit ČSSZ validační službou.", IsLogicError = true });
             return messages;
         }
 
