@@ -63,6 +63,32 @@ public class JmhzTests
         Assert.Contains(expected, status);
     }
 
+    // A form the classes lack (4, vězeň) is named like an unknown one; the other person's form is still written.
+    [Fact]
+    public void FormTheClassesLackIsNamedAndTheImportGoesOn()
+    {
+        string dir = DalrabexRun.Sample("JMHZ", DalrabexRun.FreePort());
+        string csv = Path.Combine(dir, "MH2.CSV");
+        File.WriteAllText(csv, File.ReadAllText(csv).Replace("001;1;", "001;4;"));
+        DalrabexRun.Run(Path.Combine(dir, "UctoXml.xml"));
+
+        string status = DalrabexRun.Read(Path.Combine(dir, "out_status.txt"));
+        Assert.Contains("Soubor: MH2.CSV", status);
+        Assert.Contains("Neznámý Form", status);
+        Assert.Equal("1234567890", XDocument.Load(Path.Combine(dir, "out_jmhz.xml")).Descendants(F + "ikMpsv").Single().Value);
+    }
+
+    // Only a leaf holding the unset date 0001-01-01 is dropped, not the section it opens.
+    [Fact]
+    public void UnsetDateLeavesItsSection()
+    {
+        MethodInfo remove = typeof(JmhzMapper).Assembly.GetType("Dalrabex.Program").GetMethod("RemoveDefaultDates", BindingFlags.NonPublic | BindingFlags.Static);
+        string xml = $"<form:eldp xmlns:form=\"{F.NamespaceName}\"><form:platnostOd>0001-01-01</form:platnostOd><form:platnostDo>2025-03-31</form:platnostDo><form:pocetDnu>31</form:pocetDnu></form:eldp>";
+
+        XElement eldp = XElement.Parse((string)remove.Invoke(null, new object[] { xml }));
+        Assert.Equal(new[] { "platnostDo", "pocetDnu" }, eldp.Elements().Select(e => e.Name.LocalName));
+    }
+
     // CSV values in Czech form (d.M.yyyy, decimal comma, A/N) or invariant form become the member's type.
     [Theory]
     [InlineData(typeof(eldpTypeEldp), "platnostOd", "05.03.2025", "2025-03-05")]
@@ -92,7 +118,7 @@ public class JmhzTests
         Assert.Equal(expected, ex.Message);
     }
 
-    // MH2's Form column chooses the one form of the person; forms the classes lack stop the job.
+    // MH2's Form column chooses the one form of the person; forms the classes lack are refused.
     [Theory]
     [InlineData(JmhzFormType.BezPriznaku, "bezPriznaku")]
     [InlineData(JmhzFormType.Pestoun, "pestoun")]

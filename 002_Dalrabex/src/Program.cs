@@ -1974,7 +1974,7 @@ namespace Dalrabex
                 in
                 doc.Descendants().ToList())
             {
-                if (!string.IsNullOrWhiteSpace(el.Value))
+                if (!el.HasElements && !string.IsNullOrWhiteSpace(el.Value))
                 {
                     var value =
                         el.Value.Trim();
@@ -2709,7 +2709,7 @@ namespace Dalrabex
                 var formType =
                     (JmhzFormType)formInt;
 
-                if (formType == JmhzFormType.Unknown)
+                if (formType < JmhzFormType.BezPriznaku || formType > JmhzFormType.CinnostKS)
                 {
                     AddJmhzError(
                         file: "MH2.CSV",
