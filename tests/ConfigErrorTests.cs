@@ -18,6 +18,19 @@ public class ConfigErrorTests
         Assert.Empty(Directory.GetFiles(dir, "out_*.xml"));
     }
 
+    // Without resultsFile the errors take the configuration-error way: the message box waits for a click (stopped here).
+    [Fact]
+    public void MissingResultsFileReachesTheMessageBox()
+    {
+        string dir = DalrabexRun.Sample("CONFIG_ERR");
+        string cfg = Path.Combine(dir, "UctoXml.xml");
+        File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("key=\"resultsFile\"", "key=\"resultsFileX\""));
+        string output = DalrabexRun.Run(cfg, seconds: 20);
+
+        Assert.Contains("Chybí povinný atribut: resultsFile", output);
+        Assert.DoesNotContain("Exception", output);
+    }
+
     // The report in Main's finally must not fail on the XSD the configuration already reported missing.
     [Fact]
     public void MissingXsdIsListed()

@@ -46,9 +46,10 @@ public static class DalrabexRun
     }
 
     // Runs the program with the given config and switches, a newline on its input; returns what it printed.
-    public static string Run(string config, string switches = "")
+    // With seconds, timeout stops the run after them (e.g. a message box that waits for a click).
+    public static string Run(string config, string switches = "", int seconds = 0)
     {
-        var psi = new ProcessStartInfo("bash", $"\"{Root}/stubs/run-dalrabex.sh\" \"{config}\" {switches}")
+        var psi = new ProcessStartInfo(seconds > 0 ? "timeout" : "bash", (seconds > 0 ? seconds + " bash " : "") + $"\"{Root}/stubs/run-dalrabex.sh\" \"{config}\" {switches}")
         {
             UseShellExecute = false,
             RedirectStandardOutput = true,

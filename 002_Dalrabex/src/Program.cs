@@ -159,7 +159,7 @@ namespace Dalrabex
             }
             finally
             {
-                if (_config != null)
+                if (_config != null && _config.ResultsFile != null)
                 {
                     if (_config.XmlType == XmlTypes.REGZEC25)
                     {
