@@ -31,6 +31,19 @@ public class ConfigErrorTests
         Assert.DoesNotContain("Exception", output);
     }
 
+    // Output, log and map files named without a folder lie in the current folder.
+    [Fact]
+    public void FileNamesWithoutFolderAreValid()
+    {
+        string dir = DalrabexRun.Sample("PVPOJ25");
+        string cfg = Path.Combine(dir, "UctoXml.xml");
+        File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("\"./out_", "\"out_"));
+        DalrabexRun.Run(cfg);
+
+        Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt")).Trim('\r', '\n'));
+        Assert.True(File.Exists(Path.Combine(dir, "out_pvpoj.xml")));
+    }
+
     // The report in Main's finally must not fail on the XSD the configuration already reported missing.
     [Fact]
     public void MissingXsdIsListed()

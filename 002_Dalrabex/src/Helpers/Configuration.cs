@@ -193,7 +193,7 @@ namespace Dalrabex.Helpers
             }
             else
             {
-                if (!Directory.Exists(dir))
+                if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
                 {
                     Errors.Add($"Adresář pro {key} neexistuje: {dir}");
                     IsValid = false;
