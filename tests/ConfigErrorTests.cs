@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using Dalrabex.Logging;
 using Xunit;
 
 // Job D10: a config that lacks a required key and names a missing CSV ends with the errors in the status file.
@@ -42,6 +44,16 @@ public class ConfigErrorTests
 
         Assert.Equal("OK", DalrabexRun.Read(Path.Combine(dir, "out_status.txt")).Trim('\r', '\n'));
         Assert.True(File.Exists(Path.Combine(dir, "out_pvpoj.xml")));
+    }
+
+    // A log file that cannot be opened loses the entry, not the application.
+    [Fact]
+    public void UnwritableErrorLogDoesNotEndTheProgram()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "dalrabex-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        new ErrorLog { LogFilename = dir }.WriteToLog(new Exception("Chyba"), "Poznámka");
+        Assert.Empty(Directory.GetFiles(dir));
     }
 
     // The report in Main's finally must not fail on the XSD the configuration already reported missing.

@@ -56,11 +56,11 @@ namespace Dalrabex.Logging
             }
             catch
             {
-                Environment.Exit(1);
+                // nezapsaný záznam logu nesmí ukončit aplikaci
             }
             finally
             {
-                sw.Close();
+                sw?.Close();
             }
         }
 
