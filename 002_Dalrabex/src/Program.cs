@@ -146,7 +146,6 @@ namespace Dalrabex
             {
                 Console.WriteLine();
                 Console.WriteLine("❌ Při čtení konfigurace byly nalezeny chyby:\r\n{0}", ex.Message);
-                _errors.Add(ex.Message);
                 _errors.Insert(0, "Konfigurační soubor obsahuje chyby:");
                 _errors.Add("Aplikace byla ukončena.");
             }
@@ -5529,7 +5528,7 @@ namespace Dalrabex
                         wrStatusFile.WriteLine(new string('-', 80));
                     }
                 }
-                else if (xmlErrors.Count > 0)
+                if (xmlErrors.Count > 0)
                 {
                     wrStatusFile.WriteLine("CHYBY VALIDACE XML:");
 
@@ -5544,14 +5543,14 @@ namespace Dalrabex
                         wrStatusFile.WriteLine(new string('-', 80));
                     }
                 }
-                else if (wsErrors.Count > 0)
+                if (wsErrors.Count > 0)
                 {
                     foreach (string error in wsErrors)
                     {
                         wrStatusFile.WriteLine(error ?? "");
                     }
                 }
-                else
+                else if (errors.Count == 0 && xmlErrors.Count == 0)
                 {
                     wrStatusFile.WriteLine("OK");
                 }

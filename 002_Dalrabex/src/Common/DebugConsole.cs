@@ -73,6 +73,11 @@ namespace Dalrabex.Common
                 Console.WriteLine(headerConsole);
                 Console.WriteLine("".PadLeft(headerConsole.Length, '*'));
             }
+            else
+            {
+                ShowWindow(GetConsoleWindow(), 0);
+                _showConsole = show;
+            }
         }
 
         /// <summary>

@@ -374,8 +374,8 @@ namespace Dalrabex.Helpers
         public AllowedEncodings AllowedEncoding { get; set; }
         public char CsvDelimiter { get; set; }
         public bool CsvHasHeaders { get; set;}
-        public List<string> InputCsvFiles { get; set; }  // seznam CSV souborů, oddělených čárkou
-        public List<string> XsdTemplates { get; set; }
+        public List<string> InputCsvFiles { get; set; } = new List<string>();  // seznam CSV souborů, oddělených čárkou
+        public List<string> XsdTemplates { get; set; } = new List<string>();
         public XmlTypes XmlType { get; set; }
         public string OutputXml { get; set; }
         public int OutputXmlEncoding { get; set; }
