@@ -146,7 +146,6 @@ namespace Dalrabex
             {
                 Console.WriteLine();
                 Console.WriteLine("❌ Při čtení konfigurace byly nalezeny chyby:\r\n{0}", ex.Message);
-                _errors.Add(ex.Message);
                 _errors.Insert(0, "Konfigurační soubor obsahuje chyby:");
                 _errors.Add("Aplikace byla ukončena.");
             }
@@ -159,7 +158,7 @@ namespace Dalrabex
             }
             finally
             {
-                if (_config != null)
+                if (_config != null && _config.ResultsFile != null)
                 {
                     if (_config.XmlType == XmlTypes.REGZEC25)
                     {
@@ -1974,7 +1973,7 @@ namespace Dalrabex
                 in
                 doc.Descendants().ToList())
             {
-                if (!string.IsNullOrWhiteSpace(el.Value))
+                if (!el.HasElements && !string.IsNullOrWhiteSpace(el.Value))
                 {
                     var value =
                         el.Value.Trim();
@@ -2709,7 +2708,7 @@ namespace Dalrabex
                 var formType =
                     (JmhzFormType)formInt;
 
-                if (formType == JmhzFormType.Unknown)
+                if (formType < JmhzFormType.BezPriznaku || formType > JmhzFormType.CinnostKS)
                 {
                     AddJmhzError(
                         file: "MH2.CSV",
@@ -4250,6 +4249,7 @@ namespace Dalrabex
                 }
 
                 Logger.Info("Validace formálně logických kontrol OK.");
+                return;
             }
             catch (TaskCanceledException ex)
             {
@@ -4266,6 +4266,8 @@ namespace Dalrabex
                 Logger.Error("Neočekávaná chyba při volání ČSSZ validační služby.");
                 Logger.Error(ex.ToString());
             }
+
+            _wsErrors.Add("Podání se nepodařilo ověřit ČSSZ validační službou.");
         }
 
         private static async Task<List<WsValidationMessage>> ValidateCsszServiceAsyncJmhz(
@@ -4347,6 +4349,7 @@ namespace Dalrabex
                 Logger.Error(ex.ToString());
             }
 
+            messages.Add(new WsValidationMessage { Kod = "000", Popis = "Podání se nepodařilo ověřit ČSSZ validační službou.", IsLogicError = true });
             return messages;
         }
 
@@ -5525,7 +5528,7 @@ namespace Dalrabex
                         wrStatusFile.WriteLine(new string('-', 80));
                     }
                 }
-                else if (xmlErrors.Count > 0)
+                if (xmlErrors.Count > 0)
                 {
                     wrStatusFile.WriteLine("CHYBY VALIDACE XML:");
 
@@ -5540,14 +5543,14 @@ namespace Dalrabex
                         wrStatusFile.WriteLine(new string('-', 80));
                     }
                 }
-                else if (wsErrors.Count > 0)
+                if (wsErrors.Count > 0)
                 {
                     foreach (string error in wsErrors)
                     {
                         wrStatusFile.WriteLine(error ?? "");
                     }
                 }
-                else
+                else if (errors.Count == 0 && xmlErrors.Count == 0)
                 {
                     wrStatusFile.WriteLine("OK");
                 }
