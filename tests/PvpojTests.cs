@@ -64,6 +64,7 @@ public class PvpojTests
     [InlineData("datVyp", "2025-04-15", "2025-04-15")]
     [InlineData("typPr", "O", "Z")]
     [InlineData("typPr", "S", "S")]
+    [InlineData("typPr", "Z", "Z")]
     [InlineData("nazZtl", "A & B <s.r.o.>", "A & B <s.r.o.>")]
     public void ColumnIsConverted(string column, string value, string expected)
     {

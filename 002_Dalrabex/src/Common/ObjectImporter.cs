@@ -622,7 +622,7 @@ namespace Dalrabex.Common
 
                             convertedValue = Enum.Parse(
                               finalProp.PropertyType,
-                              prehledTypeTypPrehleduEnum.ToString(),
+                              valueMap.Key != null && finalProp.PropertyType == typeof(prehledTypeTypPrehledu) ? prehledTypeTypPrehleduEnum.ToString() : value,
                               ignoreCase: true);
                         }
                         else
