@@ -76,6 +76,15 @@ public class PvpojTests
         Assert.Equal(expected, result is DateTime d ? d.ToString("yyyy-MM-dd") : Convert.ToString(result, System.Globalization.CultureInfo.InvariantCulture));
     }
 
+    // without a header map the column is the path itself
+    [Fact]
+    public void ImporterWithoutMapTakesTheColumnAsPath()
+    {
+        var pvpoj = new pvpojType();
+        Assert.True(new ObjectImporter().SetValueByPathOldVersion(pvpoj, "prehled.obdobi.mesic", "3", out string error), error);
+        Assert.Equal(3, pvpoj.prehled.obdobi.mesic);
+    }
+
     [Theory]
     [InlineData("zaklA", "12a", "Unexpected SetValueByPath error for 'zaklA'")]
     [InlineData("mesic", "březen", "Unexpected SetValueByPath error for 'mesic'")]

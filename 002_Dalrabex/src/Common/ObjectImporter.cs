@@ -33,6 +33,7 @@ namespace Dalrabex.Common
         public ObjectImporter()
         {
             Errors = new List<string>();
+            _nameMap = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         }
         public ObjectImporter(Dictionary<string, string> nameMap = null)
         {
