@@ -732,7 +732,7 @@ namespace Dalrabex.Common
                         {
                             convertedValue = decimal.Parse(value.Replace(',', '.'), CultureInfo.InvariantCulture);
                         }
-                        else if (targetType != typeof(string))
+                        else if (targetType != typeof(string) && !targetType.IsArray)
                         {
                             convertedValue = Convert.ChangeType(value, targetType);
                         }
