@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
+using Dalrabex.Common;
 using Dalrabex.Common.CSSZ.JMHZ;
 using Dalrabex.Enums;
 using Dalrabex.Helpers.Mappers.JMHZ;
@@ -90,6 +91,15 @@ public class JmhzTests
     {
         var ex = Assert.Throws<JmhzDataException>(() => new JmhzMapper().ApplyOsoba(Activator.CreateInstance(type), member, value));
         Assert.Equal(expected, ex.Message);
+    }
+
+    // ObjectImporter's JMHZ path reads the decimal comma as the decimal point, not as a thousands separator.
+    [Fact]
+    public void ImporterReadsDecimalComma()
+    {
+        var fond = new fondPracovniDobyType();
+        Assert.True(new ObjectImporter().SetValueByPathJmhz(fond, "stanovenyFond", "168,5", out string error), error);
+        Assert.Equal(168.5m, fond.stanovenyFond);
     }
 
     // MH2's Form column chooses the one form of the person; forms the classes lack stop the job.

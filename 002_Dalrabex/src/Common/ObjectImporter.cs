@@ -904,16 +904,16 @@ namespace Dalrabex.Common
                     return dt;
 
                 Logger.Warn($"CONVERT FAIL: '{value}' → {targetType.Name}");
-                return null; // never return empty string
+                throw new InvalidCastException($"Hodnota '{value}' není platná pro datum.");
 
             }
 
             if (targetType == typeof(decimal))
             {
-                // pokus o invariantní parse
+                // pokus o invariantní parse (čárka je desetinná, ne oddělovač tisíců)
                 if (decimal.TryParse(
                     value,
-                    NumberStyles.Any,
+                    NumberStyles.Any & ~NumberStyles.AllowThousands,
                     CultureInfo.InvariantCulture,
                     out var r))
                     return r;
@@ -949,7 +949,7 @@ namespace Dalrabex.Common
 
             if (targetType == typeof(double))
             {
-                if (double.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out double number))
+                if (double.TryParse(value.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out double number))
                     return number;
                 throw new InvalidCastException($"Hodnota '{value}' není platná pro double.");
             }
