@@ -102,6 +102,14 @@ public class JmhzTests
         Assert.Equal(168.5m, fond.stanovenyFond);
     }
 
+    // totalDigits: zero has one digit.
+    [Fact]
+    public void ZeroHasOneDigit()
+    {
+        object digits = Activator.CreateInstance(typeof(ObjectImporter).Assembly.GetType("Dalrabex.Common.MaxDigitsAttribute"), 14, 1);
+        Assert.True((bool)digits.GetType().GetMethod("IsValid", new[] { typeof(object) }).Invoke(digits, new object[] { 0m }));
+    }
+
     // MH2's Form column chooses the one form of the person; forms the classes lack stop the job.
     [Theory]
     [InlineData(JmhzFormType.BezPriznaku, "bezPriznaku")]

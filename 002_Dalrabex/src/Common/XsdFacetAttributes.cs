@@ -19,7 +19,7 @@ namespace Dalrabex.Common
         public override bool IsValid(object value)
         {
             if (value == null) return true;
-            var digits = Convert.ToString(value, CultureInfo.InvariantCulture).TrimStart('-').Replace(".", "").TrimStart('0').Length;
+            var digits = Math.Max(1, Convert.ToString(value, CultureInfo.InvariantCulture).TrimStart('-').Replace(".", "").TrimStart('0').Length);
             return digits <= MaximumDigits && digits >= MinimumDigits;
         }
     }
