@@ -93,8 +93,10 @@ namespace Dalrabex.Helpers
                     }
                     catch (Exception ioEx)
                     {
-                        Logger.Warn(
-                            $"Nelze načíst přílohu {filePath}: {ioEx.Message}");
+                        string msg =
+                            $"Nelze načíst přílohu {filePath}: {ioEx.Message}";
+                        Logger.Error(msg);
+                        ctx.AddError(msg);
                         continue;
                     }
 

@@ -169,6 +169,8 @@ namespace Dalrabex.Helpers
         public static List<EmployeeDataCsv> LoadMh2(string filePath, char delimiter, int encoding)
         {
             var lines = LoadJmhzFiles(filePath, delimiter, Encoding.GetEncoding(encoding));
+            if (lines.Count == 0)
+                return new List<EmployeeDataCsv>();
             int iZamec = Array.FindIndex(lines[0], h => h.Trim() == "Zamec");
             int iGui = Array.FindIndex(lines[0], h => h.Trim() == "GuiForm012");
 

@@ -10,7 +10,7 @@ namespace Dalrabex.Helpers
             if (!System.IO.File.Exists(filename))
             {
                 var logmessage = new ErrorLog();
-                logmessage.WriteToLog(logmessage);
+                logmessage.WriteToLog(String.Format("Soubor {0} neexistuje.", filename));
 
                 throw new System.IO.FileNotFoundException(String.Format("Soubor {0} neexistuje.", filename));
             }
@@ -50,7 +50,7 @@ namespace Dalrabex.Helpers
                 System.IO.Directory.Exists(path);
                 string.IsNullOrWhiteSpace(path);
                 string.IsNullOrEmpty(path);
-                if (!string.IsNullOrEmpty(path) || !string.IsNullOrWhiteSpace(path))
+                if (!string.IsNullOrEmpty(path) && !string.IsNullOrWhiteSpace(path))
                 {
                     if (!System.IO.Directory.Exists(path))
                     {
