@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
+using Dalrabex.Common;
 using Dalrabex.Common.CSSZ.JMHZ;
 using Dalrabex.Enums;
 using Dalrabex.Helpers.Mappers.JMHZ;
@@ -116,6 +117,23 @@ public class JmhzTests
     {
         var ex = Assert.Throws<JmhzDataException>(() => new JmhzMapper().ApplyOsoba(Activator.CreateInstance(type), member, value));
         Assert.Equal(expected, ex.Message);
+    }
+
+    // ObjectImporter's JMHZ path reads the decimal comma as the decimal point, not as a thousands separator.
+    [Fact]
+    public void ImporterReadsDecimalComma()
+    {
+        var fond = new fondPracovniDobyType();
+        Assert.True(new ObjectImporter().SetValueByPathJmhz(fond, "stanovenyFond", "168,5", out string error), error);
+        Assert.Equal(168.5m, fond.stanovenyFond);
+    }
+
+    // totalDigits: zero has one digit.
+    [Fact]
+    public void ZeroHasOneDigit()
+    {
+        object digits = Activator.CreateInstance(typeof(ObjectImporter).Assembly.GetType("Dalrabex.Common.MaxDigitsAttribute"), 14, 1);
+        Assert.True((bool)digits.GetType().GetMethod("IsValid", new[] { typeof(object) }).Invoke(digits, new object[] { 0m }));
     }
 
     // MH2's Form column chooses the one form of the person; forms the classes lack are refused.

@@ -64,6 +64,7 @@ public class PvpojTests
     [InlineData("datVyp", "2025-04-15", "2025-04-15")]
     [InlineData("typPr", "O", "Z")]
     [InlineData("typPr", "S", "S")]
+    [InlineData("typPr", "Z", "Z")]
     [InlineData("nazZtl", "A & B <s.r.o.>", "A & B <s.r.o.>")]
     public void ColumnIsConverted(string column, string value, string expected)
     {
@@ -73,6 +74,15 @@ public class PvpojTests
         Assert.True(new ObjectImporter(map).SetValueByPathOldVersion(pvpoj, column, value, out string error), error);
         object result = map[column].Split('.').Aggregate(pvpoj, (o, p) => o.GetType().GetProperty(p).GetValue(o));
         Assert.Equal(expected, result is DateTime d ? d.ToString("yyyy-MM-dd") : Convert.ToString(result, System.Globalization.CultureInfo.InvariantCulture));
+    }
+
+    // without a header map the column is the path itself
+    [Fact]
+    public void ImporterWithoutMapTakesTheColumnAsPath()
+    {
+        var pvpoj = new pvpojType();
+        Assert.True(new ObjectImporter().SetValueByPathOldVersion(pvpoj, "prehled.obdobi.mesic", "3", out string error), error);
+        Assert.Equal(3, pvpoj.prehled.obdobi.mesic);
     }
 
     [Theory]

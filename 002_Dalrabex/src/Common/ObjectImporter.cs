@@ -33,6 +33,7 @@ namespace Dalrabex.Common
         public ObjectImporter()
         {
             Errors = new List<string>();
+            _nameMap = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         }
         public ObjectImporter(Dictionary<string, string> nameMap = null)
         {
@@ -622,7 +623,7 @@ namespace Dalrabex.Common
 
                             convertedValue = Enum.Parse(
                               finalProp.PropertyType,
-                              prehledTypeTypPrehleduEnum.ToString(),
+                              valueMap.Key != null && finalProp.PropertyType == typeof(prehledTypeTypPrehledu) ? prehledTypeTypPrehleduEnum.ToString() : value,
                               ignoreCase: true);
                         }
                         else
@@ -731,7 +732,7 @@ namespace Dalrabex.Common
                         {
                             convertedValue = decimal.Parse(value.Replace(',', '.'), CultureInfo.InvariantCulture);
                         }
-                        else if (targetType != typeof(string))
+                        else if (targetType != typeof(string) && !targetType.IsArray)
                         {
                             convertedValue = Convert.ChangeType(value, targetType);
                         }
@@ -903,16 +904,16 @@ namespace Dalrabex.Common
                     return dt;
 
                 Logger.Warn($"CONVERT FAIL: '{value}' → {targetType.Name}");
-                return null; // never return empty string
+                throw new InvalidCastException($"Hodnota '{value}' není platná pro datum.");
 
             }
 
             if (targetType == typeof(decimal))
             {
-                // pokus o invariantní parse
+                // pokus o invariantní parse (čárka je desetinná, ne oddělovač tisíců)
                 if (decimal.TryParse(
                     value,
-                    NumberStyles.Any,
+                    NumberStyles.Any & ~NumberStyles.AllowThousands,
                     CultureInfo.InvariantCulture,
                     out var r))
                     return r;
@@ -948,7 +949,7 @@ namespace Dalrabex.Common
 
             if (targetType == typeof(double))
             {
-                if (double.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out double number))
+                if (double.TryParse(value.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out double number))
                     return number;
                 throw new InvalidCastException($"Hodnota '{value}' není platná pro double.");
             }
