@@ -113,4 +113,16 @@ public class JmhzTests
         Assert.Same(entry, typeof(jmhzTypeFormularOsoby).GetProperty(form).GetValue(osoba));
         Assert.Single(new object[] { osoba.bezPriznaku, osoba.pestoun, osoba.cinnostKS }, f => f != null);
     }
+
+    // An indexed path fills the item at its index, however the indices begin.
+    [Fact]
+    public void IndexedFieldsFillOneItem()
+    {
+        var vysledek = new rocniUhrnyTypeVysledekRocnihoZuctovani();
+        new JmhzMapper().ApplyOsoba(vysledek, "slevaNaPartnera[1].partnerUdaje.jmeno", "Karel");
+        new JmhzMapper().ApplyOsoba(vysledek, "slevaNaPartnera[1].slevaPocetMesicu", "12");
+
+        Assert.Equal(2, vysledek.slevaNaPartnera.Count);
+        Assert.Equal(new[] { "Karel", "12" }, new[] { vysledek.slevaNaPartnera[1].partnerUdaje.jmeno, vysledek.slevaNaPartnera[1].slevaPocetMesicu });
+    }
 }

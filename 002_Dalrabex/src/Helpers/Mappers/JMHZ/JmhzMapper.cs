@@ -207,16 +207,13 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
 
                         var list = (System.Collections.IList)next;
 
-                        if (list.Count <= index)
+                        while (list.Count <= index)
                         {
                             var item = Activator.CreateInstance(prop.PropertyType.GetGenericArguments()[0]);
                             list.Add(item);
-                            current = item;
                         }
-                        else
-                        {
-                            current = list[index];
-                        }
+
+                        current = list[index];
                     }
                     else
                     {
