@@ -125,4 +125,17 @@ public class JmhzTests
         Assert.Equal(2, vysledek.slevaNaPartnera.Count);
         Assert.Equal(new[] { "Karel", "12" }, new[] { vysledek.slevaNaPartnera[1].partnerUdaje.jmeno, vysledek.slevaNaPartnera[1].slevaPocetMesicu });
     }
+
+    // MH4's header map puts the partner's birth number and birth date into their own fields.
+    [Fact]
+    public void PartnerBirthNumberAndDateKeepTheirFields()
+    {
+        var map = BuildHeaderMapMh4.BuildHeaderMap();
+        var bp = new bezPriznakuType();
+        new JmhzMapper().ApplyOsoba(bp, map["RodCis423"], "8301200002");
+        new JmhzMapper().ApplyOsoba(bp, map["DatNar424"], "20.01.1983");
+
+        osobaType partner = bp.souhrnDataZec.rocniUhrny.vysledekRocnihoZuctovani.slevaNaPartnera.Single().partnerUdaje;
+        Assert.Equal(new[] { "8301200002", "1983-01-20" }, new[] { partner.rodneCislo, partner.datumNarozeni.ToString("yyyy-MM-dd") });
+    }
 }
