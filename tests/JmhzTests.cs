@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using Dalrabex.Common.CSSZ.JMHZ;
 using Dalrabex.Enums;
 using Dalrabex.Helpers.Mappers.JMHZ;
+using Dalrabex.Helpers.Validation.JMHZ;
 using Dalrabex.Logging;
 using Xunit;
 
@@ -137,5 +138,15 @@ public class JmhzTests
 
         osobaType partner = bp.souhrnDataZec.rocniUhrny.vysledekRocnihoZuctovani.slevaNaPartnera.Single().partnerUdaje;
         Assert.Equal(new[] { "8301200002", "1983-01-20" }, new[] { partner.rodneCislo, partner.datumNarozeni.ToString("yyyy-MM-dd") });
+    }
+
+    // The element order of the XSD types puts an element's children in sequence.
+    [Fact]
+    public void ChildrenAreReorderedByTheirType()
+    {
+        var doc = XDocument.Parse("<vykonavanaPozice><mistoVykonuPrace><kodStatu>DE</kodStatu><obec>Mnichov</obec></mistoVykonuPrace></vykonavanaPozice>");
+        JmhzXmlReorderEngine.Apply(doc, new JmhzXsdOrderProvider(new[] { Path.Combine(DalrabexRun.Root, "002_Dalrabex", "xsd", "form.xsd") }));
+
+        Assert.Equal(new[] { "obec", "kodStatu" }, doc.Root.Element("mistoVykonuPrace").Elements().Select(e => e.Name.LocalName));
     }
 }

@@ -50,7 +50,7 @@ namespace Dalrabex.Helpers.Validation.JMHZ
 
                     var order = new List<string>();
 
-                    var elements = sequence.SelectNodes(".//xs:element", ns);
+                    var elements = sequence.SelectNodes(".//xs:element[not(ancestor::xs:element)]", ns);
 
                     foreach (XmlNode el in elements)
                     {
@@ -60,10 +60,17 @@ namespace Dalrabex.Helpers.Validation.JMHZ
                         if (string.IsNullOrEmpty(nameAttr))
                             continue;
                         order.Add(nameAttr);
+
+                        var typeAttr = el.Attributes?["type"]?.Value;
+                        if (!string.IsNullOrEmpty(typeAttr))
+                            _elementToType[nameAttr] = typeAttr.Split(':').Last();
                     }
 
                     if (order.Count > 0)
+                    {
                         _pathOrders[typeName] = order;
+                        _orders[typeName] = order;
+                    }
                 }
             }
         }
