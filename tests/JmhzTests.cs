@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
+using Dalrabex.Common;
 using Dalrabex.Common.CSSZ.JMHZ;
 using Dalrabex.Enums;
 using Dalrabex.Helpers.Mappers.JMHZ;
@@ -148,5 +149,40 @@ public class JmhzTests
         JmhzXmlReorderEngine.Apply(doc, new JmhzXsdOrderProvider(new[] { Path.Combine(DalrabexRun.Root, "002_Dalrabex", "xsd", "form.xsd") }));
 
         Assert.Equal(new[] { "obec", "kodStatu" }, doc.Root.Element("mistoVykonuPrace").Elements().Select(e => e.Name.LocalName));
+    }
+
+    // The object graph builder: values of one collection element, identifiers and the form type of the overload.
+    [Fact]
+    public void LeavesOfOneCollectionElementFillOneItem()
+    {
+        var eldp = new XsdNode { Name = "eldpSeznam", Path = "pojisteni/eldpSeznam", MaxOccurs = "unbounded" };
+        var pojisteni = new pojisteniBezPriznakuType();
+        var builder = new JmhzObjectGraphBuilder();
+        builder.ApplyValue(pojisteni, new XsdNode { Name = "kod", Path = "pojisteni/eldpSeznam/kod", Parent = eldp }, "1A", "Z1");
+        builder.ApplyValue(pojisteni, new XsdNode { Name = "pocetDnu", Path = "pojisteni/eldpSeznam/pocetDnu", Parent = eldp }, "31", "Z1");
+
+        Assert.Equal(new[] { "1A", "31" }, new[] { pojisteni.eldpSeznam.Single().kod, pojisteni.eldpSeznam.Single().pocetDnu });
+    }
+
+    [Fact]
+    public void IdentifierKeepsItsLeadingZeros()
+    {
+        var uzivatel = new docasnePrideleniTypeUzivatel();
+        new JmhzObjectGraphBuilder().ApplyValue(uzivatel, new XsdNode { Name = "ico", Path = "uzivatel/ico" }, "00012345", "Z1");
+
+        Assert.Equal("00012345", uzivatel.ico);
+    }
+
+    [Fact]
+    public void FormTypeOfTheCallCreatesItsForm()
+    {
+        var pestoun = new XsdNode { Name = "pestoun", Path = "formularOsoby/pestoun" };
+        var identifikace = new XsdNode { Name = "identifikace", Path = "formularOsoby/pestoun/identifikace", Parent = pestoun };
+        var osoba = new jmhzTypeFormularOsoby();
+        var builder = new JmhzObjectGraphBuilder();
+        builder.SetCurrentFormType(JmhzFormType.BezPriznaku);
+        builder.ApplyValue(osoba, new XsdNode { Name = "jmeno", Path = "formularOsoby/pestoun/identifikace/jmeno", Parent = identifikace }, "Eva", "Z2", JmhzFormType.Pestoun);
+
+        Assert.Equal("Eva", osoba.pestoun.identifikace.jmeno.Single());
     }
 }

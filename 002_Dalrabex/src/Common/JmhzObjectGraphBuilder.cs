@@ -75,6 +75,7 @@ JmhzFormType formType)
                 return;
 
             _currentZamec = zamec;
+            _currentFormType = formType;
 
             object target = EnsurePath(root, node);
 
@@ -239,6 +240,9 @@ JmhzFormType formType)
                     value = (IList)Activator.CreateInstance(prop.PropertyType);
                     prop.SetValue(parent, value);
                 }
+
+                if (((IList)value).Count > 0)
+                    return ((IList)value)[((IList)value).Count - 1];
 
                 var itemType = prop.PropertyType.GetGenericArguments().First();
                 var instance = SafeCreateInstance(itemType);
@@ -439,7 +443,7 @@ JmhzFormType formType)
 
             foreach (var s in siblings)
             {
-                var prop = parent.GetType().GetProperty(s.Name);
+                var prop = parent.GetType().GetProperty(GetCleanName(s.Name), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
 
                 if (prop != null)
                 {
@@ -461,13 +465,13 @@ JmhzFormType formType)
             // 🔥 SPECIAL HANDLING PRO STRING
             if (targetType == typeof(string))
             {
-                if (decimal.TryParse(str,
-                    System.Globalization.NumberStyles.Any,
+                if (str.Contains(".") && decimal.TryParse(str,
+                    System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint,
                     System.Globalization.CultureInfo.InvariantCulture,
                     out var dec))
                 {
                     if (dec == Math.Truncate(dec))
-                        return ((long)dec).ToString();
+                        return dec.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
 
                     return dec.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture);
                 }
