@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -139,6 +140,17 @@ public class JmhzTests
 
         osobaType partner = bp.souhrnDataZec.rocniUhrny.vysledekRocnihoZuctovani.slevaNaPartnera.Single().partnerUdaje;
         Assert.Equal(new[] { "8301200002", "1983-01-20" }, new[] { partner.rodneCislo, partner.datumNarozeni.ToString("yyyy-MM-dd") });
+    }
+
+    // The pattern of druhCinnosti is checked on each activity type of the list.
+    [Fact]
+    public void ActivityTypesAreCheckedOneByOne()
+    {
+        object pattern = typeof(identifikaceType).GetProperty("druhCinnosti").GetCustomAttributes(true).Single(a => a.GetType().Name.StartsWith("RegularExpression"));
+        MethodInfo isValid = pattern.GetType().GetMethod("IsValid", new[] { typeof(object) });
+
+        Assert.True((bool)isValid.Invoke(pattern, new object[] { new List<string> { "KS", "1" } }));
+        Assert.False((bool)isValid.Invoke(pattern, new object[] { new List<string> { "KS", "k1" } }));
     }
 
     // The element order of the XSD types puts an element's children in sequence.

@@ -42,7 +42,7 @@ namespace Dalrabex.Common.CSSZ.JMHZ
         public System.Collections.Generic.List<System.DateTime> datumNastupu { get; set; }
 
         [System.Xml.Serialization.XmlElement("druhCinnosti", Order = 6)]
-        [System.ComponentModel.DataAnnotations.RegularExpression("([1-9][0-9]?)|[A-Z]{1,2}")]
+        [RegularExpressionList("([1-9][0-9]?)|[A-Z]{1,2}")]
         public System.Collections.Generic.List<string> druhCinnosti { get; set; }
  
         [System.Xml.Serialization.XmlElement("idPpv", Order = 1)]
@@ -605,5 +605,18 @@ namespace Dalrabex.Common.CSSZ.JMHZ
         [System.ComponentModel.DataAnnotations.Required]
         [System.ComponentModel.DataAnnotations.MaxLength(3)]
         public System.Collections.Generic.List<string> kategorizaceRizika { get; set; }
+    }
+
+    /// <summary>Omezení XSD pattern pro seznam: vzor platí pro každou položku.</summary>
+    public class RegularExpressionListAttribute : System.ComponentModel.DataAnnotations.RegularExpressionAttribute
+    {
+        public RegularExpressionListAttribute(string pattern) : base(pattern) { }
+
+        public override bool IsValid(object value)
+        {
+            return value is System.Collections.Generic.IEnumerable<string> items
+                ? System.Linq.Enumerable.All(items, item => base.IsValid(item))
+                : base.IsValid(value);
+        }
     }
 }
