@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using Dalrabex.Common;
 using Dalrabex.Common.CSSZ.JMHZ;
 using Dalrabex.Enums;
+using Dalrabex.Helpers;
 using Dalrabex.Helpers.Mappers.JMHZ;
 using Dalrabex.Helpers.Validation.JMHZ;
 using Dalrabex.Logging;
@@ -151,6 +152,19 @@ public class JmhzTests
 
         Assert.True((bool)isValid.Invoke(pattern, new object[] { new List<string> { "KS", "1" } }));
         Assert.False((bool)isValid.Invoke(pattern, new object[] { new List<string> { "KS", "k1" } }));
+    }
+
+    // The map of the JMHZ header fields is written to csvMapFile in csvMapEncoding.
+    [Fact]
+    public void PodaniHeaderMapIsSaved()
+    {
+        string file = Path.GetTempFileName();
+        var config = (Configuration)typeof(BuildHeaderMapJmzhPodani).GetField("_configuration", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        config.CsvMapFile = file;
+        config.CsvMapEncoding = 65001;
+
+        BuildHeaderMapJmzhPodani.BuildHeaderMap();
+        Assert.Contains("emlNot=SENDER.EmailNotifikace", File.ReadAllText(file));
     }
 
     // The element order of the XSD types puts an element's children in sequence.

@@ -29,7 +29,7 @@ namespace Dalrabex.Helpers
     { "verPr", verP }                    // Verze přehledu
 };
 
-            SaveToMapFile(_configuration.CsvMapFile, _headerMap, Encoding.GetEncoding(_configuration.CsvMapFile));
+            SaveToMapFile(_configuration.CsvMapFile, _headerMap, Encoding.GetEncoding(_configuration.CsvMapEncoding));
 
             return _headerMap;
         }
