@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -7,7 +8,9 @@ using System.Xml.Linq;
 using Dalrabex.Common;
 using Dalrabex.Common.CSSZ.JMHZ;
 using Dalrabex.Enums;
+using Dalrabex.Helpers;
 using Dalrabex.Helpers.Mappers.JMHZ;
+using Dalrabex.Helpers.Validation.JMHZ;
 using Dalrabex.Logging;
 using Xunit;
 
@@ -156,5 +159,99 @@ public class JmhzTests
         object entry = choice.Invoke(null, new object[] { osoba, code });
         Assert.Same(entry, typeof(jmhzTypeFormularOsoby).GetProperty(form).GetValue(osoba));
         Assert.Single(new object[] { osoba.bezPriznaku, osoba.pestoun, osoba.cinnostKS }, f => f != null);
+    }
+
+    // An indexed path fills the item at its index, however the indices begin.
+    [Fact]
+    public void IndexedFieldsFillOneItem()
+    {
+        var vysledek = new rocniUhrnyTypeVysledekRocnihoZuctovani();
+        new JmhzMapper().ApplyOsoba(vysledek, "slevaNaPartnera[1].partnerUdaje.jmeno", "Karel");
+        new JmhzMapper().ApplyOsoba(vysledek, "slevaNaPartnera[1].slevaPocetMesicu", "12");
+
+        Assert.Equal(2, vysledek.slevaNaPartnera.Count);
+        Assert.Equal(new[] { "Karel", "12" }, new[] { vysledek.slevaNaPartnera[1].partnerUdaje.jmeno, vysledek.slevaNaPartnera[1].slevaPocetMesicu });
+    }
+
+    // MH4's header map puts the partner's birth number and birth date into their own fields.
+    [Fact]
+    public void PartnerBirthNumberAndDateKeepTheirFields()
+    {
+        var map = BuildHeaderMapMh4.BuildHeaderMap();
+        var bp = new bezPriznakuType();
+        new JmhzMapper().ApplyOsoba(bp, map["RodCis423"], "8301200002");
+        new JmhzMapper().ApplyOsoba(bp, map["DatNar424"], "20.01.1983");
+
+        osobaType partner = bp.souhrnDataZec.rocniUhrny.vysledekRocnihoZuctovani.slevaNaPartnera.Single().partnerUdaje;
+        Assert.Equal(new[] { "8301200002", "1983-01-20" }, new[] { partner.rodneCislo, partner.datumNarozeni.ToString("yyyy-MM-dd") });
+    }
+
+    // The pattern of druhCinnosti is checked on each activity type of the list.
+    [Fact]
+    public void ActivityTypesAreCheckedOneByOne()
+    {
+        object pattern = typeof(identifikaceType).GetProperty("druhCinnosti").GetCustomAttributes(true).Single(a => a.GetType().Name.StartsWith("RegularExpression"));
+        MethodInfo isValid = pattern.GetType().GetMethod("IsValid", new[] { typeof(object) });
+
+        Assert.True((bool)isValid.Invoke(pattern, new object[] { new List<string> { "KS", "1" } }));
+        Assert.False((bool)isValid.Invoke(pattern, new object[] { new List<string> { "KS", "k1" } }));
+    }
+
+    // The map of the JMHZ header fields is written to csvMapFile in csvMapEncoding.
+    [Fact]
+    public void PodaniHeaderMapIsSaved()
+    {
+        string file = Path.GetTempFileName();
+        var config = (Configuration)typeof(BuildHeaderMapJmzhPodani).GetField("_configuration", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        config.CsvMapFile = file;
+        config.CsvMapEncoding = 65001;
+
+        BuildHeaderMapJmzhPodani.BuildHeaderMap();
+        Assert.Contains("emlNot=SENDER.EmailNotifikace", File.ReadAllText(file));
+    }
+
+    // The element order of the XSD types puts an element's children in sequence.
+    [Fact]
+    public void ChildrenAreReorderedByTheirType()
+    {
+        var doc = XDocument.Parse("<vykonavanaPozice><mistoVykonuPrace><kodStatu>DE</kodStatu><obec>Mnichov</obec></mistoVykonuPrace></vykonavanaPozice>");
+        JmhzXmlReorderEngine.Apply(doc, new JmhzXsdOrderProvider(new[] { Path.Combine(DalrabexRun.Root, "002_Dalrabex", "xsd", "form.xsd") }));
+
+        Assert.Equal(new[] { "obec", "kodStatu" }, doc.Root.Element("mistoVykonuPrace").Elements().Select(e => e.Name.LocalName));
+    }
+
+    // The object graph builder: values of one collection element, identifiers and the form type of the overload.
+    [Fact]
+    public void LeavesOfOneCollectionElementFillOneItem()
+    {
+        var eldp = new XsdNode { Name = "eldpSeznam", Path = "pojisteni/eldpSeznam", MaxOccurs = "unbounded" };
+        var pojisteni = new pojisteniBezPriznakuType();
+        var builder = new JmhzObjectGraphBuilder();
+        builder.ApplyValue(pojisteni, new XsdNode { Name = "kod", Path = "pojisteni/eldpSeznam/kod", Parent = eldp }, "1A", "Z1");
+        builder.ApplyValue(pojisteni, new XsdNode { Name = "pocetDnu", Path = "pojisteni/eldpSeznam/pocetDnu", Parent = eldp }, "31", "Z1");
+
+        Assert.Equal(new[] { "1A", "31" }, new[] { pojisteni.eldpSeznam.Single().kod, pojisteni.eldpSeznam.Single().pocetDnu });
+    }
+
+    [Fact]
+    public void IdentifierKeepsItsLeadingZeros()
+    {
+        var uzivatel = new docasnePrideleniTypeUzivatel();
+        new JmhzObjectGraphBuilder().ApplyValue(uzivatel, new XsdNode { Name = "ico", Path = "uzivatel/ico" }, "00012345", "Z1");
+
+        Assert.Equal("00012345", uzivatel.ico);
+    }
+
+    [Fact]
+    public void FormTypeOfTheCallCreatesItsForm()
+    {
+        var pestoun = new XsdNode { Name = "pestoun", Path = "formularOsoby/pestoun" };
+        var identifikace = new XsdNode { Name = "identifikace", Path = "formularOsoby/pestoun/identifikace", Parent = pestoun };
+        var osoba = new jmhzTypeFormularOsoby();
+        var builder = new JmhzObjectGraphBuilder();
+        builder.SetCurrentFormType(JmhzFormType.BezPriznaku);
+        builder.ApplyValue(osoba, new XsdNode { Name = "jmeno", Path = "formularOsoby/pestoun/identifikace/jmeno", Parent = identifikace }, "Eva", "Z2", JmhzFormType.Pestoun);
+
+        Assert.Equal("Eva", osoba.pestoun.identifikace.jmeno.Single());
     }
 }
