@@ -508,7 +508,7 @@ JmhzFormType formType)
             }
             if (targetType == typeof(decimal))
             {
-                return decimal.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
+                return decimal.Parse(str.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
             }
             if (targetType == typeof(DateTime))
             {
