@@ -42,4 +42,16 @@ public class ZpTests
         Assert.Contains("Řádek 4, sloupec kodzmeny = 'X'", status);
         Assert.False(File.Exists(Path.Combine(dir, "out_hoz.xml")));
     }
+
+    // A list of strings with an empty (null) item is checked item by item, as StringLength checks one string.
+    [Fact]
+    public void StringLengthListSkipsNullItem()
+    {
+        // the test project does not reference DataAnnotations (the attribute's base), hence reflection
+        System.Type t = typeof(Dalrabex.Common.ZP.PPPZ.StringLengthListAttribute);
+        object attr = System.Activator.CreateInstance(t, 3);
+        System.Func<string[], object> isValid = list => t.GetMethod("IsValid", new[] { typeof(object) }).Invoke(attr, new object[] { list });
+        Assert.Equal(true, isValid(new[] { "ABC", null }));
+        Assert.Equal(false, isValid(new[] { null, "ABCD" }));
+    }
 }
