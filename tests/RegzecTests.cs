@@ -124,6 +124,16 @@ public class RegzecTests
             XDocumentOf(emp).Descendants(Ns + "pensionperiod").Select(p => p.Attribute("fro")?.Value + "/" + p.Attribute("to")?.Value));
     }
 
+    // A whole period (fro and to) after an open one is a period of its own, not the open one's end.
+    [Fact]
+    public void WholePensionPeriodAfterOpenOneIsKept()
+    {
+        var u = new UnemplcompTypeBuilder();
+        u.PensionPeriod(p => p.Fro(new DateTime(2010, 1, 1))).CommitPensionPeriod();
+        u.PensionPeriod(p => p.Fro(new DateTime(2016, 1, 1)).To(new DateTime(2025, 2, 28))).CommitPensionPeriod();
+        Assert.Equal(new[] { new DateTime(2010, 1, 1), new DateTime(2016, 1, 1) }, u.Build().pensionperiod.Select(p => p.fro));
+    }
+
     static XElement XDocumentOf(employeeType emp)
     {
         var doc = new XDocument();

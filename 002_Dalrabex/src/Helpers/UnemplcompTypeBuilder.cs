@@ -174,7 +174,7 @@ namespace Dalrabex.Helpers
                 var last = _unempl.pensionperiod[_unempl.pensionperiod.Count - 1];
 
                 bool lastHasTo = last.to != default(System.DateTime);
-                bool newHasToOnly = newPeriod.to != default(System.DateTime);
+                bool newHasToOnly = newPeriod.fro == default(System.DateTime) && newPeriod.to != default(System.DateTime);
 
                 if (last.fro != default(System.DateTime) && !lastHasTo && newHasToOnly)
                 {
