@@ -134,6 +134,14 @@ public class RegzecTests
         Assert.Equal(new[] { new DateTime(2010, 1, 1), new DateTime(2016, 1, 1) }, u.Build().pensionperiod.Select(p => p.fro));
     }
 
+    // A position with neither name nor lead is no job data; a lead given as N is.
+    [Fact]
+    public void EmptyPositionIsNoJobData()
+    {
+        Assert.False(new JobTypeBuilder().Position(p => { }).HasData);
+        Assert.True(new JobTypeBuilder().Position(p => p.Lead(simpleLType.N)).HasData);
+    }
+
     static XElement XDocumentOf(employeeType emp)
     {
         var doc = new XDocument();

@@ -233,8 +233,7 @@ namespace Dalrabex.Helpers
                 bool hasPosition =
                     _job.position != null &&
                     (!string.IsNullOrWhiteSpace(_job.position.name) ||
-                     _job.position.lead == default(simpleLType) ||
-                     _job.position.lead == simpleLType.N); // explicit "N"
+                     _job.position.leadSpecified); // zadané A i N
 
                 return
                     !string.IsNullOrWhiteSpace(_job.rel) ||
