@@ -54,7 +54,7 @@ namespace Dalrabex.Helpers
                 string line = lines[i].Trim();
                 if(line.Contains("<jmhz")) break;
 
-                if(line.Contains(":" + elementName) || line.Contains("<" + elementName + ">")) { 
+                if(Regex.IsMatch(line, @"<(\w+:)?" + Regex.Escape(elementName) + @"[\s>]")) { 
                     if(line.Contains(">") && line.Contains("</")) {
                         int start = line.IndexOf('>') + 1;
                         int end = line.LastIndexOf('<');
