@@ -244,6 +244,8 @@ namespace Dalrabex.Helpers
             _client.cdr != null ||
             _client.stat != null ||
             _client.taxidrezid != null ||
+            _client.rdr != null ||
+            _client.proofid != null ||
             _client.fdr != null;
     }
 }

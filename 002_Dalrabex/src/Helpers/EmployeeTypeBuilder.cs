@@ -274,7 +274,8 @@ namespace Dalrabex.Helpers
                 _forin == null &&
                 _inso == null &&
                 _insp == null &&
-                _unemplcomp == null)
+                _unemplcomp == null &&
+                _employee.attachs == null)
                 return null;
 
             return Build();

@@ -66,6 +66,7 @@ namespace Dalrabex.Helpers
             if (!string.IsNullOrWhiteSpace(value))
             {
                 _forin.pnu = value;
+                _hasData = true;
             }
             return this;
         }
