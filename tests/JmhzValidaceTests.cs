@@ -1,7 +1,10 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
+using Dalrabex.Helpers;
 using Dalrabex.Helpers.CsszValidationWS;
 using Xunit;
 
@@ -47,5 +50,18 @@ public class JmhzValidaceTests
         Assert.All(result.Errors, e => Assert.Equal("2", e.Kod));
         Assert.Contains("'1985-02-30'", result.Errors[0].Popis);
         Assert.Contains("'168,5'", result.Errors[1].Popis);
+    }
+
+    // XmlSchemaValidatorService: the errors returned for one document stay when the next one is validated.
+    [Fact]
+    public void XsdErrorsOfADocumentStayWhenTheNextIsValidated()
+    {
+        string dir = DalrabexRun.Sample("JMHZ_VALIDACE");
+        var xsd = Directory.GetFiles(Path.Combine(dir, "..", "..", "xsd")).Where(f => f.EndsWith(".xsd", StringComparison.OrdinalIgnoreCase));
+        var validator = new XmlSchemaValidatorService();
+        List<string> errors = validator.Validate(Path.Combine(dir, "jmhz_chyby.xml"), xsd);
+
+        Assert.Empty(validator.Validate(Path.Combine(dir, "jmhz_validni.xml"), xsd));
+        Assert.Equal(2, errors.Count);
     }
 }

@@ -173,7 +173,7 @@ namespace Dalrabex.Helpers
                 while (reader.Read()) { }
             }
 
-            return _validationErrors;
+            return new List<string>(_validationErrors);
         }
 
 
