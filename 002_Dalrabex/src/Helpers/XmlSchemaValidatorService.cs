@@ -233,8 +233,8 @@ namespace Dalrabex.Helpers
             {
                 string key = entry.Key.ToLowerInvariant();
 
-                if ((!string.IsNullOrEmpty(elementName) && key.StartsWith(elementName.ToLowerInvariant())) ||
-                    (!string.IsNullOrEmpty(typeName) && key.StartsWith(typeName.ToLowerInvariant())))
+                if ((!string.IsNullOrEmpty(elementName) && key.StartsWith(elementName.ToLowerInvariant() + ".")) ||
+                    (!string.IsNullOrEmpty(typeName) && key.StartsWith(typeName.ToLowerInvariant() + ".")))
                 {
                     if (msgLower.Contains("pattern constraint failed") || msgLower.Contains("omezení pattern nebylo splněno"))
                     {
