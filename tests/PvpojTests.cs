@@ -84,4 +84,11 @@ public class PvpojTests
         Assert.False(new ObjectImporter(BuildHeaderMapPvpojPodani.BuildHeaderMap()).SetValueByPathOldVersion(new pvpojType(), column, value, out string error));
         Assert.StartsWith(expected, error);
     }
+
+    // XmlObjectInspector: a prehled whose pojistne holds only amounts carries data.
+    [Fact]
+    public void PrehledWithOnlyAmountsIsNotEmpty()
+    {
+        Assert.False(XmlObjectInspector.IsEmpty(new prehledType { pojistne = new prehledTypePojistne { zakladZamestnavateleA = 100000.50m } }));
+    }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Linq;
 using System.Reflection;
@@ -50,6 +51,11 @@ namespace Dalrabex.Helpers
                 {
                     if (!IsEmpty(value))
                         return false;
+                }
+                // value type (number, date, nullable) – data unless default
+                else if (!value.Equals(Activator.CreateInstance(prop.PropertyType)))
+                {
+                    return false;
                 }
             }
 
