@@ -91,4 +91,11 @@ public class PvpojTests
     {
         Assert.False(XmlObjectInspector.IsEmpty(new prehledType { pojistne = new prehledTypePojistne { zakladZamestnavateleA = 100000.50m } }));
     }
+
+    // XmlSerializationHelper: an obdobi of numbers only is serialized.
+    [Fact]
+    public void ObdobiOfNumbersIsSerialized()
+    {
+        Assert.True(XmlSerializationHelper.ShouldSerializeIfNotEmpty(new prehledTypeObdobi { mesic = 3, rok = 2025 }));
+    }
 }
