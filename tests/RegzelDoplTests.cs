@@ -56,4 +56,14 @@ public class RegzelDoplTests
         Assert.Equal(ok ? null : $"Povinný element '{path}' nemá hodnotu", error);
         Assert.Null(regzeldopl.formular);
     }
+
+    // XsdScanner metadata: Elements holds the scanned paths with their occurrence.
+    [Fact]
+    public void ScannedElementsAreListed()
+    {
+        var elements = new XsdScanner().ScanFromTemplates(new List<string> { Path.Combine(DalrabexRun.Root, "002_Dalrabex", "xsd", "RegZelDopl25.xsd") }).Elements;
+
+        Assert.False(elements["formular.hlavicka.kodPracovisteCSSZ"].IsOptional);
+        Assert.True(elements["formular.hlavicka.kodFU"].IsOptional);
+    }
 }

@@ -31,7 +31,7 @@ namespace Dalrabex.Helpers
             return _elements.TryGetValue(path, out var info) && info.IsOptional;
         }
 
-        public Dictionary<string, XsdElementInfo> Elements { get; } = new Dictionary<string, XsdElementInfo>(System.StringComparer.OrdinalIgnoreCase);
+        public Dictionary<string, XsdElementInfo> Elements => _elements;
 
         public void RegisterSchema(XsdElementInfo element)
         {
