@@ -131,4 +131,14 @@ public class RegzecTests
             new XmlSerializer(typeof(employeeType), new XmlRootAttribute("employee") { Namespace = Ns.NamespaceName }).Serialize(w, emp);
         return doc.Root;
     }
+
+    // CsvXsdMapGenerator: the attachment's base64 data is one column, not the array's Length and the like.
+    [Fact]
+    public void AttachmentDataIsOneMapColumn()
+    {
+        var map = Dalrabex.Helpers.Mappers.CsvXsdMapGenerator.Generate<employeeType>();
+
+        Assert.Equal("attachs[0].data", map["attachs_data"]);
+        Assert.DoesNotContain("attachs_data_length", map.Keys);
+    }
 }

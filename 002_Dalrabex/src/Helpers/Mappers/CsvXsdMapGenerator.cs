@@ -48,11 +48,11 @@ namespace Dalrabex.Helpers.Mappers
                 var currentCsvPath = string.IsNullOrEmpty(csvPrefix) ? csvPart : csvPrefix + "_" + csvPart;
 
                 // -----------------------------
-                // LIST<T>
+                // LIST<T>, T[]
                 // -----------------------------
                 if (IsList(propType))
                 {
-                    var itemType = propType.GetGenericArguments()[0];
+                    var itemType = propType.IsArray ? propType.GetElementType() : propType.GetGenericArguments()[0];
 
                     // List of simple types -> direct mapping with index [0]
                     if (IsSimple(itemType))
@@ -109,7 +109,8 @@ namespace Dalrabex.Helpers.Mappers
         // ------------------------------------------------------------
         private static bool IsList(Type t)
         {
-            return t.IsGenericType &&
+            return t.IsArray && t != typeof(byte[]) ||
+                   t.IsGenericType &&
                    t.GetGenericTypeDefinition() == typeof(List<>);
         }
 
@@ -120,6 +121,7 @@ namespace Dalrabex.Helpers.Mappers
                    || t == typeof(decimal)
                    || t == typeof(DateTime)
                    || t == typeof(bool)
+                   || t == typeof(byte[])
                    || t.IsEnum
                    || Nullable.GetUnderlyingType(t) != null;
         }
