@@ -3,6 +3,7 @@ using Dalrabex.Logging;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace Dalrabex.Common
@@ -68,7 +69,7 @@ namespace Dalrabex.Common
                     colsMain.ToString(),
                     idsMain.ToString(),
                     descMain.ToString(),
-                    elements.Count
+                    elements.Count(n => !IsTopLevelListNode(n, rootElement))
                 );
 
                 // 2) seznamy
