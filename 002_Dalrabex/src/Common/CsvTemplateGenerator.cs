@@ -59,7 +59,7 @@ namespace Dalrabex.Common
 
                     colsMain.Append(e.Path);
                     idsMain.Append(string.IsNullOrEmpty(e.XsdId) ? "" : e.XsdId);
-                    descMain.Append(string.IsNullOrEmpty(e.Description) ? "" : e.Description);
+                    descMain.Append(string.IsNullOrEmpty(e.Description) ? "" : Quote(e.Description));
                 }
 
                 string mainCsv = Path.Combine(_outFolder, rootElement + ".csv");
@@ -109,7 +109,7 @@ namespace Dalrabex.Common
 
                         colsList.Append(ch.Path);
                         idsList.Append(string.IsNullOrEmpty(ch.XsdId) ? "" : ch.XsdId);
-                        descList.Append(string.IsNullOrEmpty(ch.Description) ? "" : ch.Description);
+                        descList.Append(string.IsNullOrEmpty(ch.Description) ? "" : Quote(ch.Description));
                     }
 
                     WriteCsvTemplate(
@@ -133,6 +133,12 @@ namespace Dalrabex.Common
             if (!n.IsList) return false;
 
             return true;
+        }
+
+        // text se středníkem, uvozovkou nebo koncem řádku do uvozovek
+        private static string Quote(string text)
+        {
+            return text.IndexOfAny(new[] { ';', '"', '\r', '\n' }) < 0 ? text : "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
         private void CollectSubtree(XsdElementInfo node,
