@@ -94,4 +94,18 @@ public class PvpojTests
         Assert.False(new ObjectImporter(BuildHeaderMapPvpojPodani.BuildHeaderMap()).SetValueByPathOldVersion(new pvpojType(), column, value, out string error));
         Assert.StartsWith(expected, error);
     }
+
+    // XmlObjectInspector: a prehled whose pojistne holds only amounts carries data.
+    [Fact]
+    public void PrehledWithOnlyAmountsIsNotEmpty()
+    {
+        Assert.False(XmlObjectInspector.IsEmpty(new prehledType { pojistne = new prehledTypePojistne { zakladZamestnavateleA = 100000.50m } }));
+    }
+
+    // XmlSerializationHelper: an obdobi of numbers only is serialized.
+    [Fact]
+    public void ObdobiOfNumbersIsSerialized()
+    {
+        Assert.True(XmlSerializationHelper.ShouldSerializeIfNotEmpty(new prehledTypeObdobi { mesic = 3, rok = 2025 }));
+    }
 }

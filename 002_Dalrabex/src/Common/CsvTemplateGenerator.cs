@@ -3,6 +3,7 @@ using Dalrabex.Logging;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace Dalrabex.Common
@@ -58,7 +59,7 @@ namespace Dalrabex.Common
 
                     colsMain.Append(e.Path);
                     idsMain.Append(string.IsNullOrEmpty(e.XsdId) ? "" : e.XsdId);
-                    descMain.Append(string.IsNullOrEmpty(e.Description) ? "" : e.Description);
+                    descMain.Append(string.IsNullOrEmpty(e.Description) ? "" : Quote(e.Description));
                 }
 
                 string mainCsv = Path.Combine(_outFolder, rootElement + ".csv");
@@ -68,7 +69,7 @@ namespace Dalrabex.Common
                     colsMain.ToString(),
                     idsMain.ToString(),
                     descMain.ToString(),
-                    elements.Count
+                    elements.Count(n => !IsTopLevelListNode(n, rootElement))
                 );
 
                 // 2) seznamy
@@ -108,7 +109,7 @@ namespace Dalrabex.Common
 
                         colsList.Append(ch.Path);
                         idsList.Append(string.IsNullOrEmpty(ch.XsdId) ? "" : ch.XsdId);
-                        descList.Append(string.IsNullOrEmpty(ch.Description) ? "" : ch.Description);
+                        descList.Append(string.IsNullOrEmpty(ch.Description) ? "" : Quote(ch.Description));
                     }
 
                     WriteCsvTemplate(
@@ -132,6 +133,12 @@ namespace Dalrabex.Common
             if (!n.IsList) return false;
 
             return true;
+        }
+
+        // text se středníkem, uvozovkou nebo koncem řádku do uvozovek
+        private static string Quote(string text)
+        {
+            return text.IndexOfAny(new[] { ';', '"', '\r', '\n' }) < 0 ? text : "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
         private void CollectSubtree(XsdElementInfo node,
