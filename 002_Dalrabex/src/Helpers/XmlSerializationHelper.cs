@@ -19,11 +19,10 @@ namespace Dalrabex.Helpers
                     if (prop.PropertyType.IsEnum) return true;
                     if (propValue is DateTime) return true;
                     if (propValue is System.Collections.IEnumerable en && en.Cast<object>().Any()) return true;
-                    if (prop.PropertyType.IsValueType && !propValue.Equals(Activator.CreateInstance(prop.PropertyType))) return true;
-                    if (!prop.PropertyType.IsValueType && !(propValue is System.Collections.IEnumerable) && !XmlObjectInspector.IsEmpty(propValue)) return true;
                 }
             }
-            return false;
+            // čísla, bool, GUID a vnořené objekty: data, pokud nejsou výchozí nebo prázdné
+            return !XmlObjectInspector.IsEmpty(value);
         }
     }
 }
