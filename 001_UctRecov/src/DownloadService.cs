@@ -92,7 +92,7 @@ namespace UctRecov
         private void _webClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
 
-            _ui.ShowMessageOntheSameLine("    ", string.Format("\rStaženo {0}% [{1}] bytů", e.ProgressPercentage, e.BytesReceived), null);
+            _ui.ShowMessageOnTheSameLine("    ", string.Format("\rStaženo {0}% [{1}] bytů", e.ProgressPercentage, e.BytesReceived), null);
         }
 
         public void DownloadSync(string url, string localPath)

@@ -8,11 +8,11 @@ namespace UctRecov
         /// <summary>
         /// Spuštění procesu a předání parametrů
         /// </summary>
-        public void StartProcess(string valfilename, string parameters)
+        public void StartProcess(string fileName, string parameters)
         {
             try
             {
-                this.OpenWithStartInfo(valfilename, parameters);
+                this.OpenWithStartInfo(fileName, parameters);
             }
             catch (Exception ex)
             {

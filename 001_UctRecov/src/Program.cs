@@ -9,54 +9,54 @@ namespace UctRecov
     {
         static void Main(string[] args)
         {
-            TextUi do_iu = new TextUi();
-            do_iu.ShowHeader();
+            TextUi textUi = new TextUi();
+            textUi.ShowHeader();
 
-            Settings do_settings = new Settings();
+            Settings settings = new Settings();
 
             if (args.Length == 1)
             {
-                do_settings.IsMockMode = true;
+                settings.IsMockMode = true;
             }
 
-            // Vstupní cesta ke aplikaci ucto
-            string uctoThisVersion = do_settings.GetUctoVersion(do_settings.GetRunPath());
+            // Vstupní cesta k aplikaci ucto
+            string uctoThisVersion = settings.GetUctoVersion(settings.GetRunPath());
 
             if (string.IsNullOrEmpty(uctoThisVersion))
             {
-                do_iu.ShowMessage("... ", $"Nepodařilo se zjistit verzi účta, aplikace bude ukončena", null);
-                do_iu.WaitForKeypress();
+                textUi.ShowMessage("... ", $"Nepodařilo se zjistit verzi účta, aplikace bude ukončena", null);
+                textUi.WaitForKeypress();
                 Environment.Exit(-1);
 
             }
 
             string originalversion = uctoThisVersion.Substring(uctoThisVersion.Length - 4, 4);
-            do_iu.ShowMessage("... ", $"Verze účta: {originalversion}", " ...");
-            do_iu.ShowEmptyRow();
+            textUi.ShowMessage("... ", $"Verze účta: {originalversion}", " ...");
+            textUi.ShowEmptyRow();
 
-            // Vytyažení podformátu verze
-            string subVerisonFormatted = do_settings.GetSetupLastSubversion(originalversion);
+            // Vytažení podverze
+            string subVersion = settings.GetSetupLastSubversion(originalversion);
 
             // Sestavení URL
-            string url = do_settings.GetDownloadUrl(originalversion, subVerisonFormatted);
+            string url = settings.GetDownloadUrl(originalversion, subVersion);
 
             DownloadService downloadService = new DownloadService();
             //Url kontrola existence - z downloadu
             if (!downloadService.UrlExists(url))
             {
                 //Zjištěná existence z archivu
-                url = do_settings.GetDownloadArchiveUrl(originalversion, subVerisonFormatted);
+                url = settings.GetDownloadArchiveUrl(originalversion, subVersion);
             }
 
             //Url kontrola existence  - z archivu
             if (!downloadService.UrlExists(url))
             {
-                do_iu.ShowMessage("... ", $"Internetová aresa není dostupná, aplikace bude ukončena", null);
-                do_iu.WaitForKeypress();
+                textUi.ShowMessage("... ", $"Internetová aresa není dostupná, aplikace bude ukončena", null);
+                textUi.WaitForKeypress();
                 Environment.Exit(-1);
             }
 
-            string completeLocalPath = do_settings.GetCompleteOutputPath();
+            string completeLocalPath = settings.GetCompleteOutputPath();
 
             //Stahování
             if (downloadService.DownloadByAsync(url, completeLocalPath))
@@ -66,25 +66,25 @@ namespace UctRecov
                 ProcessService processService = new ProcessService();
                 processService.StartProcess(
                    completeLocalPath,
-                   "/R /DIR=\"" + do_settings.UctoDir + "\""
+                   "/R /DIR=\"" + settings.UctoDir + "\""
                    );
 
             }
             else
             {
-                do_iu.ShowEmptyRow();
-                do_iu.ShowEmptyRow();
+                textUi.ShowEmptyRow();
+                textUi.ShowEmptyRow();
                 if (downloadService.Exception.InnerException != null)
                 {
-                    do_iu.ShowMessage(null, $"Při stahování souboru došlo k chybě\r\n Podrobnosti:{downloadService.Exception.InnerException.Message}", null);
+                    textUi.ShowMessage(null, $"Při stahování souboru došlo k chybě\r\n Podrobnosti:{downloadService.Exception.InnerException.Message}", null);
                 }
                 else
                 {
-                    do_iu.ShowMessage(null, $"Při stahování souboru došlo k chybě\r\n Podrobnosti:{downloadService.Exception.Message}", null);
+                    textUi.ShowMessage(null, $"Při stahování souboru došlo k chybě\r\n Podrobnosti:{downloadService.Exception.Message}", null);
                 }
 
-                do_iu.ShowEmptyRow();
-                do_iu.WaitForKeypress();
+                textUi.ShowEmptyRow();
+                textUi.WaitForKeypress();
             }
 
 
@@ -108,7 +108,7 @@ namespace UctRecov
             Thread.Sleep(1000);
             Console.WriteLine("*** Zahajuji stahování  ...");
 
-            string entryAssemblyPath = System.Reflection.Assembly.GetEntryAssembly().Location;
+            string entryAssemblyPath = Assembly.GetEntryAssembly().Location;
 
             string dataDownloadUrl = @"http://www.update-server.example/DOWNLOAD";
             string archUrl = @"http://www.update-server.example/ARCHIV/DOWNLOAD";
@@ -123,12 +123,10 @@ namespace UctRecov
 
             string uctoThisVersion = string.Empty;
 
-            // Vstupní cesta ke aplikaci ucto
-            string fullEntryAssemblyPath = entryAssemblyPath;
+            // Vstupní cesta k aplikaci ucto
+            string dirName = Path.GetDirectoryName(entryAssemblyPath);
 
-            string dirName = System.IO.Path.GetDirectoryName(fullEntryAssemblyPath);
-
-            Console.WriteLine("*** Cesta k účtu:{0} ...", fullEntryAssemblyPath);
+            Console.WriteLine("*** Cesta k účtu:{0} ...", entryAssemblyPath);
 
             // Vypátrání hlavního adresáře ke programu - jedin adresář
             DirectoryInfo directoryInfoUp = Directory.GetParent(dirName);
@@ -151,21 +149,21 @@ namespace UctRecov
             Console.WriteLine("*** Verze účta:{0}", uctoThisVersion.Substring(uctoThisVersion.Length - 4, 4));
             Console.WriteLine();
 
-            string urlLet = $"{dataDownloadUrl}/{versionInfoDownloadPrefix}{uctoThisVersion.Substring(uctoThisVersion.Length - 2, 2)}/{versionInfoFileName}";
+            string versionInfoUrl = $"{dataDownloadUrl}/{versionInfoDownloadPrefix}{uctoThisVersion.Substring(uctoThisVersion.Length - 2, 2)}/{versionInfoFileName}";
             Thread.Sleep(1000);
 
-            Test01 vypocty = new Test01();
-            string verze = vypocty.GetLink(urlLet).Substring(0, 1);
+            LegacyDownloader versionClient = new LegacyDownloader();
+            string verze = versionClient.GetLink(versionInfoUrl).Substring(0, 1);
 
             // Sestavení URL
             string url = $"{dataDownloadUrl}/{prefixFileName}{uctoThisVersion.Substring(uctoThisVersion.Length - 4, 4)}{underScore}{verze}{exeExtension}";
 
-            if (!vypocty.UrlExists(url))
+            if (!versionClient.UrlExists(url))
             {
                 url = $"{archUrl}/{uctoThisVersion.Substring(uctoThisVersion.Length - 4, 4)}/{prefixFileName}{uctoThisVersion.Substring(uctoThisVersion.Length - 4, 4)}{underScore}{verze}{exeExtension}";
             }
 
-            if (!vypocty.UrlExists(url))
+            if (!versionClient.UrlExists(url))
             {
                 Console.WriteLine("Při stahování nastala chyba, program bude ukončen.\r\n[{0}]\r\n\r\nStiskněte <<ENTER>>", url);
                 Console.Read();
@@ -183,7 +181,7 @@ namespace UctRecov
             // Cesta ke stahovanému souboru
             string saveFileTo = directoryInfoUp.FullName + @"\{WWWW}\" + prefixFileName + uctoThisVersion.Substring(uctoThisVersion.Length - 4, 4) + underScore + verze + exeExtension;
 
-            Test01 downloader = new Test01(url, saveFileTo);
+            LegacyDownloader downloader = new LegacyDownloader(url, saveFileTo);
             downloader.DownloadbyAsync();
 
             Console.WriteLine("Spouštím instalaci ...");

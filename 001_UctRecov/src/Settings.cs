@@ -11,7 +11,7 @@ namespace UctRecov
         private const string ARCHIVE_URL_PREFIX = "ARCHIV/DOWNLOAD";
 
         private const string INFO_VER_URL_PREFIX = "FTP";
-        public const string VERSION_FILENAME_PREFIX = "verzewww.uuu";
+        public const string VERSION_FILENAME = "verzewww.uuu";
 
         private const string SLASH = @"/";
         private const string DOT_CHAR = @".";
@@ -19,7 +19,7 @@ namespace UctRecov
         private const string OUTPUT_FOLDER_SUFFIX = @"{WWWW}";
 
         /// <summary>
-        /// Ukecavší na lokální složku na DISKU/FILE SHARE
+        /// Ukazuje na lokální složku na DISKU/FILE SHARE
         /// </summary>
         public bool IsMockMode { get; set; }
 
@@ -37,13 +37,7 @@ namespace UctRecov
 
         public string GetCompleteSetupName(string uctoVersion, string prefixVersion)
         {
-
-            string prefixName = "ucto";
-            string ver = uctoVersion;
-            string underScore = "_";
-            string shortversion = prefixVersion;
-
-            string result = $"{prefixName}{ver}{underScore}{shortversion}.exe";
+            string result = $"ucto{uctoVersion}_{prefixVersion}.exe";
             CompleteSetupName = result;
             return result;
         }
@@ -55,20 +49,18 @@ namespace UctRecov
         {
             // Normální adresář
             // {TISK} 
-            string uctoVersion = string.Empty;
-
             DirectoryInfo directoryInfoUp = Directory.GetParent(Path.GetDirectoryName(runPath));
             this.UctoDir = directoryInfoUp.FullName;
 
             string mask = @"*.cat";
             string[] filesInDir = Directory.GetFiles(directoryInfoUp.FullName, mask);
 
-            uctoVersion = SearchCatFileName(filesInDir);
+            string uctoVersion = SearchCatFileName(filesInDir);
 
             // Kdyby náhodou pro obnovu - "{OBNV}"
-            if (string.IsNullOrEmpty(uctoVersion) || string.IsNullOrWhiteSpace(uctoVersion))
+            if (string.IsNullOrWhiteSpace(uctoVersion))
             {
-                string obnovaDir = directoryInfoUp.FullName + "\\" + "{OBNV}";
+                string obnovaDir = directoryInfoUp.FullName + "\\{OBNV}";
 
                 if (Directory.Exists(obnovaDir))
                 {
@@ -83,7 +75,7 @@ namespace UctRecov
         }
 
         /// <summary>
-        /// Z aktuální verze stáhne aktuální příklad verze - ze vztahu připravených souborů
+        /// Z aktuální verze stáhne číslo poslední podverze - ze souboru verzewww.uuu na serveru
         /// </summary>
         public string GetSetupLastSubversion(string version)
         {
@@ -111,10 +103,10 @@ namespace UctRecov
         /// </summary>
         private string GetVersionPrefix(string version)
         {
-            string majorVre = version.Substring(version.Length - 2, 2);
-            string url = $"{BASE_URL}/{DOWNLOAD_URL_PREFIX}/{INFO_VER_URL_PREFIX}{majorVre}/{VERSION_FILENAME_PREFIX}";
-            DownloadService vypocty = new DownloadService();
-            string prefix = vypocty.GetLinkForSetupFile(url);
+            string majorVersion = version.Substring(version.Length - 2, 2);
+            string url = $"{BASE_URL}/{DOWNLOAD_URL_PREFIX}/{INFO_VER_URL_PREFIX}{majorVersion}/{VERSION_FILENAME}";
+            DownloadService downloadService = new DownloadService();
+            string prefix = downloadService.GetLinkForSetupFile(url);
             prefix = !string.IsNullOrEmpty(prefix) ? prefix.Substring(0, Math.Min(2, prefix.Length)).Trim() : string.Empty;
             return prefix;
         }
@@ -160,7 +152,7 @@ namespace UctRecov
 
 
         /// <summary>
-        /// Hledá v all files cat
+        /// Hledá mezi soubory *.cat soubor účta
         /// </summary>
         private string SearchCatFileName(string[] values)
         {

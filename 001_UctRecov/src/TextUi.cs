@@ -36,7 +36,7 @@ namespace UctRecov
             Console.WriteLine("{0} {1} {2}", prefix, message, suffix);
         }
 
-        public void ShowMessageOntheSameLine(string prefix, string message, string suffix)
+        public void ShowMessageOnTheSameLine(string prefix, string message, string suffix)
         {
             Console.SetCursorPosition(_left, _top);
             Console.Write("{0} {1} {2}", prefix, message, suffix);

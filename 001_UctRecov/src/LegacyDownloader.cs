@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace UctRecov
 {
-    public class Test01
+    public class LegacyDownloader
     {
         private string _url;
         private string _output;
@@ -15,10 +15,10 @@ namespace UctRecov
 
         private bool _downloadComplete;
 
-        public Test01(string url, string outputh)
+        public LegacyDownloader(string url, string output)
         {
             _url = url;
-            _output = outputh;
+            _output = output;
             _left = Console.CursorLeft;
             _top = Console.CursorTop;
             Console.CursorVisible = false;
@@ -26,7 +26,7 @@ namespace UctRecov
             Console.SetCursorPosition(_left, _top);
         }
 
-        public Test01()
+        public LegacyDownloader()
         {
             _left = Console.CursorLeft;
             _top = Console.CursorTop;
