@@ -52,9 +52,9 @@ namespace Dalrabex.Helpers
         public static string VersionNumber { get; set; }
 
         /// <summary>
-        /// Typ OS vyjádřený v enumu <see cref="WindowsVersionss"/>.
+        /// Typ OS vyjádřený v enumu <see cref="WindowsVersions"/>.
         /// </summary>
-        public static WindowsVersionss WindowsType { get; set; }
+        public static WindowsVersions WindowsType { get; set; }
 
         // Metoda zjistí, zda operační systém splňuje minimální podporovanou verzi
         public static bool IsOSNativeCompatible()
@@ -125,85 +125,85 @@ namespace Dalrabex.Helpers
 
             if (_osVersion.Version.Build >= 10240 && _osVersion.Version.Build < 10586)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10";
             }
 
             if (_osVersion.Version.Build >= 10586 && _osVersion.Version.Build < 14393)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (1511)";
             }
 
             if (_osVersion.Version.Build >= 14393 && _osVersion.Version.Build < 15063)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (1607)";
             }
 
             if (_osVersion.Version.Build >= 15063 && _osVersion.Version.Build < 16299)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (1703)";
             }
 
             if (_osVersion.Version.Build >= 16299 && _osVersion.Version.Build < 17134)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (1709)";
             }
 
             if (_osVersion.Version.Build >= 17134 && _osVersion.Version.Build < 17763)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (1803)";
             }
 
             if (_osVersion.Version.Build >= 17763 && _osVersion.Version.Build < 18362)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (1809)";
             }
 
             if (_osVersion.Version.Build >= 18362 && _osVersion.Version.Build < 18363)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (1903)";
             }
 
             if (_osVersion.Version.Build >= 18363 && _osVersion.Version.Build < 19041)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (1909)";
             }
 
             if (_osVersion.Version.Build >= 19041 && _osVersion.Version.Build < 19042)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (2004)";
             }
 
             if (_osVersion.Version.Build >= 19042 && _osVersion.Version.Build < 19043)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (20H2)";
             }
 
             if (_osVersion.Version.Build >= 19043 && _osVersion.Version.Build < 19044)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (21H1)";
             }
 
             if (_osVersion.Version.Build >= 19044 && _osVersion.Version.Build < 19045)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (21H2)";
             }
 
             if (_osVersion.Version.Build >= 19045 && _osVersion.Version.Build < 22000)
             {
-                WindowsType = WindowsVersionss.Windows10;
+                WindowsType = WindowsVersions.Windows10;
                 return "Windows 10 (22H2)";
             }
 

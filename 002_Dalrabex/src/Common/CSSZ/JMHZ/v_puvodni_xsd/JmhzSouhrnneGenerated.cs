@@ -1,4 +1,4 @@
-namespace Dalrabex.Common.CSSZ.JMHZ.XXXXX {
+namespace Dalrabex.Common.CSSZ.JMHZ.v_puvodni_xsd {
     using System.Xml.Serialization;
 
 

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 
 // Duplicity tříd z v3 (osobaType, rocniUhrnyType …), mimo build – v buildu jsou verze z v3.
-namespace Dalrabex.Common.CSSZ.JMHZ.XXXXX {
+namespace Dalrabex.Common.CSSZ.JMHZ.v_puvodni_xsd {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9221.0")]
     [System.SerializableAttribute()]

@@ -1,6 +1,6 @@
 namespace Dalrabex.Enums
 {
-    public enum WindowsVersionss
+    public enum WindowsVersions
     {
         XP,
 
