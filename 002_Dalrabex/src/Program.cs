@@ -3207,7 +3207,7 @@ namespace Dalrabex
                 if (string.IsNullOrWhiteSpace(jmeno))
                     return;
 
-                var prohlaseni =
+                var list =
                     EnsureProperty(
                         EnsureProperty(
                             EnsureProperty(
@@ -3218,15 +3218,15 @@ namespace Dalrabex
                             "zvyhodneniDetiMesic"),
                         "vyzivovaneDeti") as IList;
 
-                if (prohlaseni == null)
+                if (list == null)
                     return;
 
                 var item =
                     Activator.CreateInstance(
-                        prohlaseni.GetType()
+                        list.GetType()
                             .GetGenericArguments()[0]);
 
-                prohlaseni.Add(item);
+                list.Add(item);
 
                 var dite =
                     EnsureProperty(
