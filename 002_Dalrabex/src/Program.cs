@@ -4823,7 +4823,7 @@ namespace Dalrabex
             }
         }
 
-        private static void ExportToXml(pvpojType data, string outputFile, int encoding, bool saveTofile)
+        private static void ExportToXml(pvpojType data, string outputFile, int encoding, bool saveToFile)
         {
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             ns.Add("pvpoj", "http://www.cssz.cz/xml/schemas/pvpoj/2025");
@@ -4837,7 +4837,7 @@ namespace Dalrabex
                 _exportedXmlContent = sw.ToString();
             }
 
-            if (saveTofile)
+            if (saveToFile)
             {
                 using (var sw = new StreamWriter(outputFile, false, Encoding.GetEncoding(encoding)))
                 {
@@ -4846,7 +4846,7 @@ namespace Dalrabex
             }
         }
 
-        private static void ExportToXml(PoskytnutiPrijmuRequest data, string outputFile, int encoding, bool saveTofile)
+        private static void ExportToXml(PoskytnutiPrijmuRequest data, string outputFile, int encoding, bool saveToFile)
         {
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
 
@@ -4859,7 +4859,7 @@ namespace Dalrabex
                 _exportedXmlContent = sw.ToString();
             }
 
-            if (saveTofile)
+            if (saveToFile)
             {
                 using (var sw = new StreamWriter(outputFile, false, Encoding.GetEncoding(encoding)))
                 {
@@ -4868,7 +4868,7 @@ namespace Dalrabex
             }
         }
         
-        private static void ExportToXml(regzeldoplType data, string outputFile, int encoding, bool saveTofile)
+        private static void ExportToXml(regzeldoplType data, string outputFile, int encoding, bool saveToFile)
         {
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
 
@@ -4882,7 +4882,7 @@ namespace Dalrabex
                 _exportedXmlContent = sw.ToString();
             }
 
-            if (saveTofile)
+            if (saveToFile)
             {
                 using (var sw = new StreamWriter(outputFile, false, Encoding.GetEncoding(encoding)))
                 {
@@ -4891,7 +4891,7 @@ namespace Dalrabex
             }
         }
 
-        private static void ExportToXml(regzecType data, string outputFile, int encoding, bool saveTofile)
+        private static void ExportToXml(regzecType data, string outputFile, int encoding, bool saveToFile)
         {
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
 
@@ -4905,7 +4905,7 @@ namespace Dalrabex
                 _exportedXmlContent = sw.ToString();
             }
 
-            if (saveTofile)
+            if (saveToFile)
             {
                 using (var sw = new StreamWriter(outputFile, false, Encoding.GetEncoding(encoding)))
                 {
@@ -4947,7 +4947,7 @@ namespace Dalrabex
             return zamec.Trim().PadLeft(5, '0');
         }
 
-        private static void ExportToXml(jmhzType data, string outputFile, int encoding, bool saveTofile)
+        private static void ExportToXml(jmhzType data, string outputFile, int encoding, bool saveToFile)
         {
             try
             {
@@ -5038,7 +5038,7 @@ namespace Dalrabex
                 _exportedXmlContent =
                     xml;
 
-                if (saveTofile)
+                if (saveToFile)
                 {
                     File.WriteAllText(
                         outputFile,
@@ -5213,7 +5213,7 @@ namespace Dalrabex
             return doc.ToString();
         }
 
-        private static void ExportToXml(prehledOSVCTyp data, string outputFile, int encoding, bool saveTofile)
+        private static void ExportToXml(prehledOSVCTyp data, string outputFile, int encoding, bool saveToFile)
         {
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
 
@@ -5227,7 +5227,7 @@ namespace Dalrabex
                 _exportedXmlContent = sw.ToString();
             }
 
-            if (saveTofile)
+            if (saveToFile)
             {
                 using (var sw = new StreamWriter(outputFile, false, Encoding.GetEncoding(encoding)))
                 {
@@ -5235,7 +5235,7 @@ namespace Dalrabex
                 }
             }
         }
-        private static void ExportToXml(prehledPlatbyZamestnavateleTyp data, string outputFile, int encoding, bool saveTofile)
+        private static void ExportToXml(prehledPlatbyZamestnavateleTyp data, string outputFile, int encoding, bool saveToFile)
         {
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
 
@@ -5249,7 +5249,7 @@ namespace Dalrabex
                 _exportedXmlContent = sw.ToString();
             }
 
-            if (saveTofile)
+            if (saveToFile)
             {
                 using (var sw = new StreamWriter(outputFile, false, Encoding.GetEncoding(encoding)))
                 {
@@ -5258,7 +5258,7 @@ namespace Dalrabex
             }
         }
 
-        private static void ExportToXml(oznameniOPojistencichZamestnavateleTyp data, string outputFile, int encoding, bool saveTofile)
+        private static void ExportToXml(oznameniOPojistencichZamestnavateleTyp data, string outputFile, int encoding, bool saveToFile)
         {
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
 
@@ -5271,7 +5271,7 @@ namespace Dalrabex
                 _exportedXmlContent = sw.ToString();
             }
 
-            if (saveTofile)
+            if (saveToFile)
             {
                 using (var sw = new StreamWriter(outputFile, false, Encoding.GetEncoding(encoding)))
                 {
