@@ -5791,7 +5791,7 @@ namespace Dalrabex
 
         private static void SaveAndValidateRegzec(regzecType regzec)
         {
-            // 1 uložit XML
+            // uložit XML
             ExportToXml(
               regzec,
               _config.OutputXml,
