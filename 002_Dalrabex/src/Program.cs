@@ -1777,7 +1777,7 @@ namespace Dalrabex
             }
         }
 
-        private static void ImportJmhzDataFromCsvBySequente(
+        private static void ImportJmhzDataFromCsvBySequence(
                 jmhzType jmhz,
                 ObjectImporter importer)
         {
