@@ -2613,7 +2613,7 @@ namespace Dalrabex
 
             var mapper = new JmhzMapper();
 
-            var hlavickaFields =
+            var docasnePrideleniFields =
                 new HashSet<string>(
                     StringComparer.OrdinalIgnoreCase)
                 {
@@ -2738,12 +2738,12 @@ namespace Dalrabex
                 }
                 osobyById[guiForm] = osoba;
 
-                var fentry =
+                var formular =
                     CreateChoiceObject(
                         osoba,
                         formType);
 
-                object docas = null;
+                object prideleni = null;
 
                 for (int i = 0;
                      i < headers.Length;
@@ -2784,19 +2784,19 @@ namespace Dalrabex
 
                                     continue;
                                 }
-                                if (hlavickaFields.Contains(id))
+                                if (docasnePrideleniFields.Contains(id))
                                 {
-                                    var voj =
+                                    var vykonavanaPozice =
                                         EnsureProperty(
-                                            fentry,
+                                            formular,
                                             "vykonavanaPozice");
 
-                                    if (voj == null)
+                                    if (vykonavanaPozice == null)
                                         continue;
 
                                     var list =
                                         EnsureProperty(
-                                            voj,
+                                            vykonavanaPozice,
                                             "docasnePrideleni")
                                         as IList;
 
@@ -2804,15 +2804,15 @@ namespace Dalrabex
                                         continue;
 
 
-                                    if (docas == null)
+                                    if (prideleni == null)
                                     {
-                                        docas =
+                                        prideleni =
                                             Activator
                                                 .CreateInstance(
                                                     list.GetType()
                                                         .GetGenericArguments()[0]);
 
-                                        list.Add(docas);
+                                        list.Add(prideleni);
                                     }
                                     // z cesty cíle stačí část za docasnePrideleni (bez indexu)
                                     string propertyName;
@@ -2831,7 +2831,7 @@ namespace Dalrabex
                                     }
 
                                     mapper.ApplyOsoba(
-                                        docas,
+                                        prideleni,
                                         propertyName,
                                         value);
 
@@ -2839,7 +2839,7 @@ namespace Dalrabex
                                 }
 
                                 mapper.ApplyOsoba(
-                                    fentry,
+                                    formular,
                                     target,
                                     value);
                                 Helpers.Export.JMHZ.JmhzCleanupPipeline.
