@@ -1005,7 +1005,7 @@ namespace Dalrabex
                         g.Any(x => x.PropertyId == "10228")
                 );
             // typ formulare
-            var ikMap = new Dictionary<string, Enums.JmhzFormType>();
+            var formTypeMap = new Dictionary<string, Enums.JmhzFormType>();
             var docMap =
                     new Dictionary<string, DocasnePrideleniTemp>();
 
@@ -1032,32 +1032,32 @@ namespace Dalrabex
 
                     var empId = emp.EmployeeId;
 
-                    if (!docMap.TryGetValue(empId, out var act))
+                    if (!docMap.TryGetValue(empId, out var prideleni))
                     {
-                        act = new DocasnePrideleniTemp();
-                        docMap[empId] = act;
+                        prideleni = new DocasnePrideleniTemp();
+                        docMap[empId] = prideleni;
                     }
 
                     switch (v.PropertyId)
                     {
                         case "10252":
-                            act.Ico = v.Value;
+                            prideleni.Ico = v.Value;
                             break;
 
                         case "10457":
-                            act.RodneCislo = v.Value;
+                            prideleni.RodneCislo = v.Value;
                             break;
 
                         case "10492":
-                            act.KodStatu = v.Value;
+                            prideleni.KodStatu = v.Value;
                             break;
 
                         case "10493":
-                            act.Identifikace = v.Value;
+                            prideleni.Identifikace = v.Value;
                             break;
 
                         case "10494":
-                            act.Nazev = v.Value;
+                            prideleni.Nazev = v.Value;
                             break;
                     }
 
@@ -1077,10 +1077,10 @@ namespace Dalrabex
                 var employeeId = value.EmployeeId ?? "UNKNOWN";
 
                 // TYP FORMULÁŘE - POUZE POKUD JE VALIDNÍ
-                if (!ikMap.ContainsKey(employeeId) &&
+                if (!formTypeMap.ContainsKey(employeeId) &&
                     value.FormType != JmhzFormType.Unknown)
                 {
-                    ikMap[employeeId] = value.FormType;
+                    formTypeMap[employeeId] = value.FormType;
                 }
 
                 // FILTR XSD
@@ -1114,22 +1114,20 @@ namespace Dalrabex
                 // CONFLICT RESOLUTION (IČ vs NAME)
                 // -------------------------
 
-                var currentEmployee = value.EmployeeId ?? "UNKNOWN";
-
                 foreach (var node in nodes)
                 {
-                    if (!employeesWithConflict.TryGetValue(currentEmployee, out var hasConflict))
+                    if (!employeesWithConflict.TryGetValue(employeeId, out var hasConflict))
                     {
                         hasConflict = false;
                     }
 
-                    if (!ikMap.TryGetValue(currentEmployee, out var currentIkForm))
+                    if (!formTypeMap.TryGetValue(employeeId, out var currentFormType))
                     {
-                        currentIkForm =
+                        currentFormType =
                             JmhzFormType.Unknown;
                     }
 
-                    builder.SetCurrentFormType(currentIkForm);
+                    builder.SetCurrentFormType(currentFormType);
 
                     if (node.Path.Contains("identifikace"))
                     {
@@ -1141,14 +1139,14 @@ namespace Dalrabex
                                 node.Path.Contains("datumNastupu") ||
                                 node.Path.Contains("druhCinnosti"))
                             {
-                                Logger.Warn("SKIP CHOICE (IK active) → " + node.Path + " [" + currentEmployee + "]");
+                                Logger.Warn("SKIP CHOICE (IK active) → " + node.Path + " [" + employeeId + "]");
                                 continue;
                             }
                         }
                         else if (node.Path.Contains("ikMpsv") ||
                                  node.Path.Contains("idPpv"))
                         {
-                            Logger.Warn("SKIP CHOICE (NAME active) → " + node.Path + " [" + currentEmployee + "]");
+                            Logger.Warn("SKIP CHOICE (NAME active) → " + node.Path + " [" + employeeId + "]");
                             continue;
                         }
                     }
@@ -1193,7 +1191,7 @@ namespace Dalrabex
                             jmhz,
                             node,
                             value.Value,
-                            currentEmployee
+                            employeeId
                         );
                     }
                 }
@@ -1208,9 +1206,9 @@ namespace Dalrabex
             foreach (var pair in docMap)
             {
                 var empId = pair.Key;
-                var act = pair.Value;
+                var prideleni = pair.Value;
 
-                Logger.Warn("DOC FINAL → EMP=" + empId + " ICO=" + act.Ico);
+                Logger.Warn("DOC FINAL → EMP=" + empId + " ICO=" + prideleni.Ico);
 
                 var form = jmhz.formulareOsob.FirstOrDefault(
                     f => f?.hlavicka?.idFormulare == empId
@@ -1239,22 +1237,22 @@ namespace Dalrabex
                 var item =
                     new docasnePrideleniTypeUzivatel();
 
-                if (!string.IsNullOrWhiteSpace(act.Ico))
+                if (!string.IsNullOrWhiteSpace(prideleni.Ico))
                 {
-                    item.ico = act.Ico;
+                    item.ico = prideleni.Ico;
                 }
-                else if (!string.IsNullOrWhiteSpace(act.RodneCislo))
+                else if (!string.IsNullOrWhiteSpace(prideleni.RodneCislo))
                 {
-                    item.rodneCislo = act.RodneCislo;
+                    item.rodneCislo = prideleni.RodneCislo;
                 }
                 else
                 {
                     item.zahranicniOsoba =
                         new docasnePrideleniTypeUzivatelZahranicniOsoba
                         {
-                            kodStatu = act.KodStatu,
-                            identifikace = act.Identifikace,
-                            nazev = act.Nazev
+                            kodStatu = prideleni.KodStatu,
+                            identifikace = prideleni.Identifikace,
+                            nazev = prideleni.Nazev
                         };
                 }
                 vp.docasnePrideleni.Add(item);
