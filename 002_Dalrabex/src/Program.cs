@@ -1442,11 +1442,11 @@ namespace Dalrabex
             if (string.IsNullOrWhiteSpace(value))
                 return null;
 
-            // 1️ standardní ISO
+            // 1) standardní ISO
             if (DateTime.TryParse(value, out DateTime dt))
                 return dt;
 
-            // 2️ formát 630517/2520 → 1963-05-17
+            // 2) formát 630517/2520 → 1963-05-17
             if (value.Contains("/"))
             {
                 var parts = value.Split('/');
@@ -1666,7 +1666,7 @@ namespace Dalrabex
                 }
             }
 
-            // IF NOT PRIMITIVE → TRAVERSE DETA
+            // hodnota existuje → projdi potomky (u seznamu pro každou položku)
             if (value != null)
             {
                 var list = value as IList;
