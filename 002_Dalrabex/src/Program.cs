@@ -262,7 +262,7 @@ namespace Dalrabex
                         sb.AppendLine(error);
                     }
                     MessageBox.Show("Chyba:" + sb.ToString(), "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    SaveToStatusFile(fileWithErrorsStatus, _errors, _xmlErrors, 852);
+                    SaveToStatusFile(fileWithErrorsStatus, _errors, _xmlErrors, (int)AllowedEncodings.DOS_852);
                 }
                 UIFooter();
             }
