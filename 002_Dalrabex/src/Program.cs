@@ -262,7 +262,7 @@ namespace Dalrabex
                         sb.AppendLine(error);
                     }
                     MessageBox.Show("Chyba:" + sb.ToString(), "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    SaveToStatusFile(fileWithErrorsStatus, _errors, _xmlErrors, 852);
+                    SaveToStatusFile(fileWithErrorsStatus, _errors, _xmlErrors, (int)AllowedEncodings.DOS_852);
                 }
                 UIFooter();
             }
@@ -1005,7 +1005,7 @@ namespace Dalrabex
                         g.Any(x => x.PropertyId == "10228")
                 );
             // typ formulare
-            var ikMap = new Dictionary<string, Enums.JmhzFormType>();
+            var formTypeMap = new Dictionary<string, Enums.JmhzFormType>();
             var docMap =
                     new Dictionary<string, DocasnePrideleniTemp>();
 
@@ -1032,32 +1032,32 @@ namespace Dalrabex
 
                     var empId = emp.EmployeeId;
 
-                    if (!docMap.TryGetValue(empId, out var act))
+                    if (!docMap.TryGetValue(empId, out var prideleni))
                     {
-                        act = new DocasnePrideleniTemp();
-                        docMap[empId] = act;
+                        prideleni = new DocasnePrideleniTemp();
+                        docMap[empId] = prideleni;
                     }
 
                     switch (v.PropertyId)
                     {
                         case "10252":
-                            act.Ico = v.Value;
+                            prideleni.Ico = v.Value;
                             break;
 
                         case "10457":
-                            act.RodneCislo = v.Value;
+                            prideleni.RodneCislo = v.Value;
                             break;
 
                         case "10492":
-                            act.KodStatu = v.Value;
+                            prideleni.KodStatu = v.Value;
                             break;
 
                         case "10493":
-                            act.Identifikace = v.Value;
+                            prideleni.Identifikace = v.Value;
                             break;
 
                         case "10494":
-                            act.Nazev = v.Value;
+                            prideleni.Nazev = v.Value;
                             break;
                     }
 
@@ -1077,10 +1077,10 @@ namespace Dalrabex
                 var employeeId = value.EmployeeId ?? "UNKNOWN";
 
                 // TYP FORMULÁŘE - POUZE POKUD JE VALIDNÍ
-                if (!ikMap.ContainsKey(employeeId) &&
+                if (!formTypeMap.ContainsKey(employeeId) &&
                     value.FormType != JmhzFormType.Unknown)
                 {
-                    ikMap[employeeId] = value.FormType;
+                    formTypeMap[employeeId] = value.FormType;
                 }
 
                 // FILTR XSD
@@ -1114,22 +1114,20 @@ namespace Dalrabex
                 // CONFLICT RESOLUTION (IČ vs NAME)
                 // -------------------------
 
-                var currentEmployee = value.EmployeeId ?? "UNKNOWN";
-
                 foreach (var node in nodes)
                 {
-                    if (!employeesWithConflict.TryGetValue(currentEmployee, out var hasConflict))
+                    if (!employeesWithConflict.TryGetValue(employeeId, out var hasConflict))
                     {
                         hasConflict = false;
                     }
 
-                    if (!ikMap.TryGetValue(currentEmployee, out var currentIkForm))
+                    if (!formTypeMap.TryGetValue(employeeId, out var currentFormType))
                     {
-                        currentIkForm =
+                        currentFormType =
                             JmhzFormType.Unknown;
                     }
 
-                    builder.SetCurrentFormType(currentIkForm);
+                    builder.SetCurrentFormType(currentFormType);
 
                     if (node.Path.Contains("identifikace"))
                     {
@@ -1141,14 +1139,14 @@ namespace Dalrabex
                                 node.Path.Contains("datumNastupu") ||
                                 node.Path.Contains("druhCinnosti"))
                             {
-                                Logger.Warn("SKIP CHOICE (IK active) → " + node.Path + " [" + currentEmployee + "]");
+                                Logger.Warn("SKIP CHOICE (IK active) → " + node.Path + " [" + employeeId + "]");
                                 continue;
                             }
                         }
                         else if (node.Path.Contains("ikMpsv") ||
                                  node.Path.Contains("idPpv"))
                         {
-                            Logger.Warn("SKIP CHOICE (NAME active) → " + node.Path + " [" + currentEmployee + "]");
+                            Logger.Warn("SKIP CHOICE (NAME active) → " + node.Path + " [" + employeeId + "]");
                             continue;
                         }
                     }
@@ -1193,7 +1191,7 @@ namespace Dalrabex
                             jmhz,
                             node,
                             value.Value,
-                            currentEmployee
+                            employeeId
                         );
                     }
                 }
@@ -1208,9 +1206,9 @@ namespace Dalrabex
             foreach (var pair in docMap)
             {
                 var empId = pair.Key;
-                var act = pair.Value;
+                var prideleni = pair.Value;
 
-                Logger.Warn("DOC FINAL → EMP=" + empId + " ICO=" + act.Ico);
+                Logger.Warn("DOC FINAL → EMP=" + empId + " ICO=" + prideleni.Ico);
 
                 var form = jmhz.formulareOsob.FirstOrDefault(
                     f => f?.hlavicka?.idFormulare == empId
@@ -1239,22 +1237,22 @@ namespace Dalrabex
                 var item =
                     new docasnePrideleniTypeUzivatel();
 
-                if (!string.IsNullOrWhiteSpace(act.Ico))
+                if (!string.IsNullOrWhiteSpace(prideleni.Ico))
                 {
-                    item.ico = act.Ico;
+                    item.ico = prideleni.Ico;
                 }
-                else if (!string.IsNullOrWhiteSpace(act.RodneCislo))
+                else if (!string.IsNullOrWhiteSpace(prideleni.RodneCislo))
                 {
-                    item.rodneCislo = act.RodneCislo;
+                    item.rodneCislo = prideleni.RodneCislo;
                 }
                 else
                 {
                     item.zahranicniOsoba =
                         new docasnePrideleniTypeUzivatelZahranicniOsoba
                         {
-                            kodStatu = act.KodStatu,
-                            identifikace = act.Identifikace,
-                            nazev = act.Nazev
+                            kodStatu = prideleni.KodStatu,
+                            identifikace = prideleni.Identifikace,
+                            nazev = prideleni.Nazev
                         };
                 }
                 vp.docasnePrideleni.Add(item);
@@ -1444,11 +1442,11 @@ namespace Dalrabex
             if (string.IsNullOrWhiteSpace(value))
                 return null;
 
-            // 1️ standardní ISO
+            // 1) standardní ISO
             if (DateTime.TryParse(value, out DateTime dt))
                 return dt;
 
-            // 2️ formát 630517/2520 → 1963-05-17
+            // 2) formát 630517/2520 → 1963-05-17
             if (value.Contains("/"))
             {
                 var parts = value.Split('/');
@@ -1668,7 +1666,7 @@ namespace Dalrabex
                 }
             }
 
-            // IF NOT PRIMITIVE → TRAVERSE DETA
+            // hodnota existuje → projdi potomky (u seznamu pro každou položku)
             if (value != null)
             {
                 var list = value as IList;
@@ -1777,7 +1775,7 @@ namespace Dalrabex
             }
         }
 
-        private static void ImportJmhzDataFromCsvBySequente(
+        private static void ImportJmhzDataFromCsvBySequence(
                 jmhzType jmhz,
                 ObjectImporter importer)
         {
@@ -2613,7 +2611,7 @@ namespace Dalrabex
 
             var mapper = new JmhzMapper();
 
-            var hlavickaFields =
+            var docasnePrideleniFields =
                 new HashSet<string>(
                     StringComparer.OrdinalIgnoreCase)
                 {
@@ -2738,12 +2736,12 @@ namespace Dalrabex
                 }
                 osobyById[guiForm] = osoba;
 
-                var fentry =
+                var formular =
                     CreateChoiceObject(
                         osoba,
                         formType);
 
-                object docas = null;
+                object prideleni = null;
 
                 for (int i = 0;
                      i < headers.Length;
@@ -2784,19 +2782,19 @@ namespace Dalrabex
 
                                     continue;
                                 }
-                                if (hlavickaFields.Contains(id))
+                                if (docasnePrideleniFields.Contains(id))
                                 {
-                                    var voj =
+                                    var vykonavanaPozice =
                                         EnsureProperty(
-                                            fentry,
+                                            formular,
                                             "vykonavanaPozice");
 
-                                    if (voj == null)
+                                    if (vykonavanaPozice == null)
                                         continue;
 
                                     var list =
                                         EnsureProperty(
-                                            voj,
+                                            vykonavanaPozice,
                                             "docasnePrideleni")
                                         as IList;
 
@@ -2804,15 +2802,15 @@ namespace Dalrabex
                                         continue;
 
 
-                                    if (docas == null)
+                                    if (prideleni == null)
                                     {
-                                        docas =
+                                        prideleni =
                                             Activator
                                                 .CreateInstance(
                                                     list.GetType()
                                                         .GetGenericArguments()[0]);
 
-                                        list.Add(docas);
+                                        list.Add(prideleni);
                                     }
                                     // z cesty cíle stačí část za docasnePrideleni (bez indexu)
                                     string propertyName;
@@ -2831,7 +2829,7 @@ namespace Dalrabex
                                     }
 
                                     mapper.ApplyOsoba(
-                                        docas,
+                                        prideleni,
                                         propertyName,
                                         value);
 
@@ -2839,7 +2837,7 @@ namespace Dalrabex
                                 }
 
                                 mapper.ApplyOsoba(
-                                    fentry,
+                                    formular,
                                     target,
                                     value);
                                 Helpers.Export.JMHZ.JmhzCleanupPipeline.
