@@ -128,7 +128,7 @@ namespace Dalrabex
                         ". Minimální požadavky jsou Windows 7 a .NET Framework 4.8.", -10);
                 }
 
-                DeleteUnNeededFiles();
+                DeleteUnneededFiles();
                 if (!ValidationOnly())
                 {
                     ChooseEpodToProcess();
@@ -665,7 +665,7 @@ namespace Dalrabex
             XmlValidationHelper validator = ValidateXmlServiceREGZEC();
 
             // --- FINAL WS VALIDACE ---
-            var cleanedXml = SerializeRehzecWithoutDeclaration(_regzec);
+            var cleanedXml = SerializeRegzecWithoutDeclaration(_regzec);
             if (_xmlErrors.Count == 0)
             {
                 ValidateCsszServiceAsync(cleanedXml, validator).GetAwaiter().GetResult();
@@ -5278,7 +5278,7 @@ namespace Dalrabex
             }
         }
         
-        public static string SerializeRehzecWithoutDeclaration<T>(T obj)
+        public static string SerializeRegzecWithoutDeclaration<T>(T obj)
         {
             var serializer =
                 new XmlSerializer(typeof(T));
@@ -5688,7 +5688,7 @@ namespace Dalrabex
             return sb.ToString();
         }
 
-        private static void DeleteUnNeededFiles()
+        private static void DeleteUnneededFiles()
         {
             FileHelper.DeleteFile(_config.OutputXml);
             FileHelper.DeleteFile(_config.ResultsFile);
