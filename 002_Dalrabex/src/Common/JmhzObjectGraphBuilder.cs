@@ -136,7 +136,7 @@ JmhzFormType formType)
  ? node.Name.Split(':').Last()
  : node.Name;
 
-            // 🔥 SKIP ALL REDUNDANT WRAPPERS (attribute i element)
+            // SKIP ALL REDUNDANT WRAPPERS (attribute i element)
             if (parent.GetType().Name.IndexOf(attrName, StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 _log($"INFO: skip redundant GetOrCreate {node.Name}");
@@ -147,7 +147,7 @@ JmhzFormType formType)
             {
                 var itemType = list.GetType().GetGenericArguments().First();
 
-                // 🔥 FORMULAR FIX
+                // formulář osoby: jeden na zaměstnance (klíč Zamec)
                 if (itemType.Name.Contains("jmhzTypeFormularOsoby"))
                 {
                     _log("CREATE FORMULAR? Zamec='" + _currentZamec + "'");
@@ -192,7 +192,7 @@ JmhzFormType formType)
             }
 
 
-            // 1️⃣ property
+            // property
             PropertyInfo prop = parent.GetType()
     .GetProperties()
     .FirstOrDefault(p =>
@@ -205,7 +205,7 @@ JmhzFormType formType)
 
             if (prop == null)
             {
-                // 🔥 SKIP WRAPPER NODES COMPLETELY
+                // SKIP WRAPPER NODES COMPLETELY
                 string nameLower = node.Name.ToLower();
 
                 if (nameLower.EndsWith("formularosoby") || nameLower.EndsWith("eldp"))
@@ -226,7 +226,7 @@ JmhzFormType formType)
 
             var value = prop.GetValue(parent);
 
-            // 🔥 hard reset lookup / duplicitní object chain
+            // hard reset lookup / duplicitní object chain
             if (node.Path.StartsWith("jmhz/PVPOJ/", StringComparison.OrdinalIgnoreCase)
          && prop.PropertyType == typeof(slevaType))
             {
@@ -357,7 +357,7 @@ JmhzFormType formType)
 
             _log($"SET → {obj.GetType().Name}.{prop.Name} = {value} (OLD={prop.GetValue(obj)})");
 
-            // 🔥 REGISTRACE ID FORMULARU
+            // REGISTRACE ID FORMULARU
             if (prop.Name.Equals("idFormulare", StringComparison.OrdinalIgnoreCase))
             {
                 string formId = value?.ToString();
@@ -394,7 +394,7 @@ JmhzFormType formType)
 
                     var itemType = prop.PropertyType.GetGenericArguments().First();
 
-                    // 🔥 pokud je to obyčejný string list → replace value
+                    // pokud je to obyčejný string list → replace value
                     if (itemType == typeof(string) || itemType == typeof(DateTime) || itemType.IsValueType)
                     {
                         list.Clear();
@@ -409,7 +409,7 @@ JmhzFormType formType)
                 }
                 else
                 {
-                    // 🔥 SAFE TYPE CONVERSION GUARD
+                    // SAFE TYPE CONVERSION GUARD
                     if (!prop.PropertyType.IsPrimitive
                         && prop.PropertyType != typeof(string)
                         && prop.PropertyType != typeof(decimal)
@@ -462,7 +462,7 @@ JmhzFormType formType)
 
             var str = value.ToString();
 
-            // 🔥 SPECIAL HANDLING PRO STRING
+            // SPECIAL HANDLING PRO STRING
             if (targetType == typeof(string))
             {
                 if (str.Contains(".") && decimal.TryParse(str,
@@ -479,7 +479,7 @@ JmhzFormType formType)
                 // ne–decimal → necháme raw string
                 return str;
             }
-            // unwrap Nullable<T> → additionally target type
+            // Nullable<T> → cílový typ je T
             var underlying = Nullable.GetUnderlyingType(targetType);
             if (underlying != null)
             {

@@ -66,7 +66,7 @@ namespace Dalrabex.Common
 
             error = null;
 
-            // ✅ DSL scenario layer (ACT-driven) – jen pokud je context + aktuální ACT
+            // DSL scenario layer (ACT-driven) – jen pokud je context + aktuální ACT
             if (ScenarioEngine != null && CurrentAct.HasValue)
             {
                 bool changed = ChangesProvider != null && ChangesProvider.IsChanged(path);
@@ -109,7 +109,7 @@ namespace Dalrabex.Common
                 {
                     if (!meta.IsOptional)
                     {
-                        // ❗ povinná hodnota je prázdná → FAIL
+                        // povinná hodnota je prázdná → FAIL
                         error = $"Povinný element '{path}' nemá hodnotu";
                         Logger.Error(error);
                         Errors.Add(error);
@@ -352,9 +352,9 @@ namespace Dalrabex.Common
                         {
                             object val = ConvertToTypeJmhz(value, itemType);
                             if (val == null)
-                                return true; // ✅ nevytvářej placeholder
+                                return true; // nevytvářej placeholder
 
-                            // ✅ nikdy nepiš default hodnoty
+                            // nikdy nepiš default hodnoty
                             if (itemType.IsValueType && IsDefaultValue(val, itemType))
                                 return true;
 
@@ -375,13 +375,13 @@ namespace Dalrabex.Common
                     {
                         object val = ConvertToTypeJmhz(value, prop.PropertyType);
                         if (val == null)
-                            return true; // ✅ nevytvářej placeholder
+                            return true; // nevytvářej placeholder
 
                         if (prop.PropertyType == typeof(DateTime) && (DateTime)val == DateTime.MinValue)
                             return true;
                         if (prop.PropertyType == typeof(DateTime?) && val == null)
                             return true;
-                        // ✅ nikdy nepiš default hodnoty
+                        // nikdy nepiš default hodnoty
                         if (prop.PropertyType.IsValueType && IsDefaultValue(val, prop.PropertyType))
                             return true;
 
@@ -397,7 +397,7 @@ namespace Dalrabex.Common
                         next = Activator.CreateInstance(prop.PropertyType);
                         prop.SetValue(current, next);
 
-                        // 🟢 OPTION 1: pokud následují hodnoty → NECHAT objekt
+                        // pokud následují hodnoty → NECHAT objekt
                         if (HasNonEmptyValueAhead(props, i, value))
                         {
                             next = Activator.CreateInstance(prop.PropertyType);
@@ -405,7 +405,7 @@ namespace Dalrabex.Common
                         }
                         else
                         {
-                            // 🔴 OPTION 2: žádná hodnota dál → NEVYTVÁŘET prázdný objekt
+                            // žádná hodnota dál → NEVYTVÁŘET prázdný objekt
                             return true;
                         }
                     }
@@ -500,7 +500,7 @@ namespace Dalrabex.Common
                     }
                     catch (Exception ex)
                     {
-                        // 🔥 TADY je přesný hook
+                        // neplatná hodnota → chyba s cestou, hodnotou a očekávaným typem
                         error =
                             $"Neplatná hodnota v XML souboru.\n" +
                             $"Cesta: {path}\n" +
@@ -748,7 +748,7 @@ namespace Dalrabex.Common
                 {
                     var itemType = finalProp.PropertyType.GetElementType();
                     var arr = Array.CreateInstance(itemType, 1);
-                    // ✅ WRAP SCALAR VALUE INTO ARRAY
+                    // WRAP SCALAR VALUE INTO ARRAY
                     object singleValue = Convert.ChangeType(convertedValue, itemType);
 
                     arr.SetValue(singleValue, 0);
@@ -957,7 +957,7 @@ namespace Dalrabex.Common
             return Convert.ChangeType(value, targetType, System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        // 🔑 REGZEC RUNTIME CONTEXT (STATEFUL)
+        // REGZEC RUNTIME CONTEXT (STATEFUL)
         public RegzecImportContext RegzecContext { get; set; }
 
 
