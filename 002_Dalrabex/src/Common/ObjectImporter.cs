@@ -771,9 +771,8 @@ namespace Dalrabex.Common
         }
         public string MapName(string original)
         {
-            _nameMap.TryGetValue(original, out var mapped);
             // fallback: vrátíme původní jméno, pokud není v mapě
-            return _nameMap.TryGetValue(original, out mapped) ? mapped : original;
+            return _nameMap.TryGetValue(original, out var mapped) ? mapped : original;
         }
         private object ConvertToType(string value, Type targetType)
         {
