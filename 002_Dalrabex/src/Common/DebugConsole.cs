@@ -8,28 +8,28 @@ namespace Dalrabex.Common
         private bool _runConsole = false;
 
         /// <summary>
-        /// nalokovaní DLL z kernel32.dll = pro práci s konzolí.
+        /// otevření konzole, funkce z kernel32.dll.
         /// </summary>
         /// <returns></returns>
         [DllImport("kernel32.dll")]
         static extern bool AllocConsole();
 
         /// <summary>
-        /// nalokovaní DLL z kernel32.dll = pro práci s konzolí.
+        /// zavření konzole, funkce z kernel32.dll.
         /// </summary>
         /// <returns></returns>
         [DllImport("kernel32.dll")]
         static extern bool FreeConsole();
 
         /// <summary>
-        /// nastavení handleru pro DLL kernel32.
+        /// handle okna konzole, funkce z kernel32.dll.
         /// </summary>
         /// <returns></returns>
         [DllImport("Kernel32.dll")]
         private static extern IntPtr GetConsoleWindow();
 
         /// <summary>
-        /// nastavení handleru pro DLL User32.dll pro nastaevní viditelnosti CMD okna.
+        /// nastavení viditelnosti CMD okna, funkce z User32.dll.
         /// </summary>
         /// <param name="hwnd"></param>
         /// <param name="nShow"></param>
@@ -58,7 +58,7 @@ namespace Dalrabex.Common
         private static bool _showConsole = false;
         private static string headerCon = "";
         /// <summary>
-        /// Vypne nebo zapne zobrazení konzole a neství název konzole
+        /// Vypne nebo zapne zobrazení konzole a nastaví název konzole
         /// </summary>
         /// <param name="show"></param>
         public void ShowConsole(bool show, string headerConsole)
