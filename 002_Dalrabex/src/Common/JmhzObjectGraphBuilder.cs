@@ -132,12 +132,12 @@ JmhzFormType formType)
         {
             if (node.Name == "jmhz" || node.Name.EndsWith(":jmhz"))
                 return parent;
-            string attrName = node.Name.Contains(":")
+            string localName = node.Name.Contains(":")
  ? node.Name.Split(':').Last()
  : node.Name;
 
             // SKIP ALL REDUNDANT WRAPPERS (attribute i element)
-            if (parent.GetType().Name.IndexOf(attrName, StringComparison.OrdinalIgnoreCase) >= 0)
+            if (parent.GetType().Name.IndexOf(localName, StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 _log($"INFO: skip redundant GetOrCreate {node.Name}");
                 return parent;
