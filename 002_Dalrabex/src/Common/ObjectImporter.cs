@@ -617,13 +617,13 @@ namespace Dalrabex.Common
                                 { "S", prehledTypeTypPrehledu.S }
                             };
 
-                            var valueMap = mapped
+                            var mappedEntry = mapped
                                 .FirstOrDefault(kv => String.Equals(kv.Key, value, StringComparison.OrdinalIgnoreCase));
-                            var prehledTypeTypPrehleduEnum = valueMap.Value;
+                            var prehledTypeTypPrehleduEnum = mappedEntry.Value;
 
                             convertedValue = Enum.Parse(
                               finalProp.PropertyType,
-                              valueMap.Key != null && finalProp.PropertyType == typeof(prehledTypeTypPrehledu) ? prehledTypeTypPrehleduEnum.ToString() : value,
+                              mappedEntry.Key != null && finalProp.PropertyType == typeof(prehledTypeTypPrehledu) ? prehledTypeTypPrehleduEnum.ToString() : value,
                               ignoreCase: true);
                         }
                         else
