@@ -20,7 +20,7 @@ namespace Dalrabex.Common
             if (lines.Length < 2)
                 throw new InvalidOperationException("CSV must contain at least 2 rows (headers + ids).");
 
-            var headerCols = lines[0].Split(';');        // ŘÁDEK 1 = design
+            var headerCols = lines[0].Split(';');        // ŘÁDEK 1 = cesty (hlavičky)
                                                          // IDs = lines[1] a popisy = lines[2] nepoužíváme – ID je už součást Path
 
             var results = new List<object>();
