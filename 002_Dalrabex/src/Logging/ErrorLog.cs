@@ -22,37 +22,37 @@ namespace Dalrabex.Logging
 
         public void WriteToLog(Exception ex, string note)
         {
-            if (string.IsNullOrEmpty(LogFilename) || string.IsNullOrWhiteSpace(LogFilename)) LogFilename = DEFAULT_LOG_FILE; // default Log file
+            if (string.IsNullOrWhiteSpace(LogFilename)) LogFilename = DEFAULT_LOG_FILE; // default Log file
 
             string dir = Path.GetDirectoryName(LogFilename);
 
-            if (!string.IsNullOrWhiteSpace(dir) || !string.IsNullOrEmpty(dir)) // if Log file directory is not actual directory nor empty-create new dir.
+            if (!string.IsNullOrEmpty(dir)) // if Log file path has a directory part, create the directory when missing.
             {
-                if (!Directory.Exists(Path.GetDirectoryName(LogFilename)))
+                if (!Directory.Exists(dir))
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(LogFilename));
+                    Directory.CreateDirectory(dir);
                 }
             }
 
             try
             {
                 sw = new StreamWriter(LogFilename, true);
-                var sb = string.Empty;
+                var entry = string.Empty;
                 if (ex.InnerException != null)
                 {
-                    sb = $"{System.DateTime.Now:dd.MM.yyyy - HH:mm};" +
+                    entry = $"{System.DateTime.Now:dd.MM.yyyy - HH:mm};" +
                                $"Chyba:{ex.Message};" +
                                $"Podrobnosti:{ex.InnerException.Message};" +
                                $"Poznámka:{note};";
                 }
                 else
                 {
-                    sb = $"{System.DateTime.Now:dd.MM.yyyy - HH:mm};" +
+                    entry = $"{System.DateTime.Now:dd.MM.yyyy - HH:mm};" +
                                $"Chyba:{ex.Message};" +
                                $"Poznámka:{note};";
                 }
 
-                sw.WriteLine(sb);
+                sw.WriteLine(entry);
             }
             catch
             {

@@ -21,19 +21,19 @@ namespace Dalrabex.Logging
         }
 
         /// <summary>
-        /// Start of logging-writing into log file-> club with starttime + "START APP"
+        /// Start of logging - writes a line with start time + "START APP" into log file
         /// </summary>
         public void StartLog()
         {
-            if (string.IsNullOrEmpty(LogFilename) || string.IsNullOrWhiteSpace(LogFilename)) LogFilename = DEFAULT_FILENAME; // default Log file
+            if (string.IsNullOrWhiteSpace(LogFilename)) LogFilename = DEFAULT_FILENAME; // default Log file
 
             string dir = Path.GetDirectoryName(LogFilename);
 
-            if (!string.IsNullOrWhiteSpace(dir) || !string.IsNullOrEmpty(dir)) // if Log file directory is not actual directory nor empty-create new dir.
+            if (!string.IsNullOrEmpty(dir)) // if Log file path has a directory part, create the directory when missing.
             {
-                if (!Directory.Exists(Path.GetDirectoryName(LogFilename)))
+                if (!Directory.Exists(dir))
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(LogFilename));
+                    Directory.CreateDirectory(dir);
                 }
             }
 
@@ -53,11 +53,11 @@ namespace Dalrabex.Logging
             }
         }
         /// <summary>
-        /// Ending of logging-writing into log file-> club with end-Time + "END APP"
+        /// End of logging - writes a line with end time + "END APP" into log file
         /// </summary>
         public void EndLog()
         {
-            if (string.IsNullOrEmpty(LogFilename) || string.IsNullOrWhiteSpace(LogFilename)) LogFilename = DEFAULT_FILENAME; // default Log file
+            if (string.IsNullOrWhiteSpace(LogFilename)) LogFilename = DEFAULT_FILENAME; // default Log file
 
             try
             {
@@ -86,21 +86,21 @@ namespace Dalrabex.Logging
             {
                 _sw = new StreamWriter(LogFilename, true);
 
-                var sb = string.Empty;
+                var entry = string.Empty;
                 if (ex.InnerException != null)
                 {
-                    sb = $"{System.DateTime.Now.ToString("dd.MM.yyyy - HH:mm:ss")};" +
+                    entry = $"{System.DateTime.Now.ToString("dd.MM.yyyy - HH:mm:ss")};" +
                                $"Chyba:{ex.Message};" +
                                $"Podrobnosti:{ex.InnerException.Message};" +
                                $"Poznámka:{note};";
                 }
                 else
                 {
-                    sb = $"{System.DateTime.Now:dd.MM.yyyy - HH:mm:ss};" +
+                    entry = $"{System.DateTime.Now:dd.MM.yyyy - HH:mm:ss};" +
                                $"Chyba:{ex.Message};" +                       
                                $"Poznámka:{note};";
                 }
-                _sw.WriteLine(sb);
+                _sw.WriteLine(entry);
             }
             catch
             {
