@@ -2,17 +2,17 @@ namespace Dalrabex.Logging
 {
     /// <summary>
     /// Represents a single import error detected during data preparation
-    /// Used for both Excel validation and XML generation phases
+    /// Used for both CSV validation and XML generation phases
     /// </summary>
     public class ImportError
     {
         /// <summary>
-        /// Source Excel file name (e.g. DATA_01.XLSX)
+        /// Source CSV file name (e.g. MH2.CSV)
         /// </summary>
         public string File { get; set; }
 
         /// <summary>
-        /// 1-based row number in Excel (including header row)
+        /// 1-based row number in CSV (including header row)
         /// </summary>
         public int Row { get; set; }
 
@@ -22,7 +22,7 @@ namespace Dalrabex.Logging
         public string Employee { get; set; }
 
         /// <summary>
-        /// Excel column header name (e.g. Datum_narozeni)
+        /// CSV column header name (e.g. GuiForm012)
         /// </summary>
         public string Header { get; set; }
 
