@@ -4,104 +4,104 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
 {
    
     /// <summary>
-    /// 表示从XSD Schema中解析出得的一个节点
-    /// 可能是一个XML元素（xsd:element）或者一个属性（xsd:attribute）
+    /// Jeden uzel načtený z XSD schématu
+    /// – XML element (xsd:element) nebo atribut (xsd:attribute)
     /// </summary>
     public class XsdNode
     {
         /// <summary>
-        /// 节点标识
+        /// ID údaje uzlu
         /// </summary>
         public string Id { get; set; }
 
         /// <summary>
-        /// 节点名称
+        /// Název uzlu
         /// </summary>
         public string Name { get; set; }
 
         /// <summary>
-        /// 节点类型
+        /// Typ uzlu
         /// </summary>
         public string Type { get; set; }
 
         /// <summary>
-        /// 节点在文档中的路径
+        /// Cesta uzlu v dokumentu
         /// </summary>
         public string Path { get; set; }
 
         /// <summary>
-        /// 是否必填
+        /// Zda je povinný
         /// </summary>
         public bool IsRequired { get; set; }
 
         /// <summary>
-        /// 最小出现次数
+        /// Minimální počet výskytů
         /// </summary>
         public decimal MinOccurs { get; set; }
 
         /// <summary>
-        /// 最大出现次数（可以是数字或"unbounded"）
+        /// Maximální počet výskytů (číslo nebo "unbounded")
         /// </summary>
         public string MaxOccurs { get; set; }
 
         /// <summary>
-        /// 文档说明（字符串）
+        /// Text dokumentace
         /// </summary>
         public string Documentation { get; set; }
 
         /// <summary>
-        /// 是否是属性
+        /// Zda jde o atribut
         /// </summary>
         public bool IsAttribute { get; set; }
 
         /// <summary>
-        /// 长度限制
+        /// Omezení délky
         /// </summary>
         public int? Length { get; set; }
 
         /// <summary>
-        /// 正则表达式模式
+        /// Vzor (regulární výraz)
         /// </summary>
         public string Pattern { get; set; }
 
         /// <summary>
-        /// 小数位数
+        /// Počet desetinných míst
         /// </summary>
         public int? FractionDigits { get; set; }
 
         /// <summary>
-        /// 总位数
+        /// Celkový počet číslic
         /// </summary>
         public int? TotalDigits { get; set; }
 
         /// <summary>
-        /// 基础类型
+        /// Základní typ
         /// </summary>
         public string BaseType { get; set; }
 
         /// <summary>
-        /// 父节点
+        /// Nadřazený uzel
         /// </summary>
         public XsdNode Parent { get; set; }
 
         /// <summary>
-        /// 文档说明值列表
+        /// Seznam hodnot z dokumentace
         /// </summary>
         public List<string> DocumentationValues { get; set; }
 
         /// <summary>
-        /// 文档说明映射关系列表
+        /// Seznam ID údajů z dokumentace
         /// </summary>
         public List<DocMapping> DocMappings { get; set; }
 
         /// <summary>
-        /// 子节点列表
+        /// Seznam podřízených uzlů
         /// </summary>
         public List<XsdNode> Children { get; set; } = new List<XsdNode>();
 
 
         /// <summary>
-        /// 判断节点是否为集合（maxOccurs大于1或为unbounded）
+        /// Zda je uzel kolekcí (maxOccurs větší než 1 nebo unbounded)
         /// </summary>
         public bool IsCollection
         {
@@ -113,12 +113,12 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
         }
 
         /// <summary>
-        /// 是否属于 xsd:choice 的可选成员
+        /// Zda je členem volby xsd:choice
         /// </summary>
         public bool IsChoiceMember { get; set; }
 
         /// <summary>
-        /// 所属选择组的标识（同一组内共享唯一标识）
+        /// ID skupiny volby (členové jedné skupiny mají stejné ID)
         /// </summary>
         public string ChoiceGroupId { get; set; }
     }
