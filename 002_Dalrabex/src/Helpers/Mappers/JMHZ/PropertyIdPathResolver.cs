@@ -22,7 +22,7 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
 
                 var parts = normalized.Split('.');
 
-                // 🔴 DŮLEŽITÉ: pokud poslední segment je ID → uřízni ho
+                // pokud poslední segment je ID → uřízni ho
                 if (parts.Last() == node.Id)
                 {
                     normalized = string.Join(".", parts.Take(parts.Length - 1));

@@ -63,7 +63,7 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
                 return nodes;
             }
 
-            // ❗ nejdřív kontrola Unknown
+            // nejdřív kontrola Unknown
             if (formType == JmhzFormType.Unknown)
             {
                 _log($"INFO: FilterByFormType → FORM=Unknown → nefiltrováno");

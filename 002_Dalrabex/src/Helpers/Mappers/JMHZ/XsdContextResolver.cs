@@ -21,7 +21,7 @@ namespace Dalrabex.Helpers.Mappers.JMHZ
 
             string formName = formType.ToString().ToLower();
 
-            // 🔥 priorita: správný kontext podle formuláře
+            // priorita: správný kontext podle formuláře
             var filtered = candidates
                 .Where(n => n.Path != null && n.Path.ToLower().Contains("/" + formName + "/"))
                 .ToList();
