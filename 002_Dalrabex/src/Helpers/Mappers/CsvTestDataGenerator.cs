@@ -129,7 +129,6 @@ namespace Dalrabex.Helpers.Mappers
             // 9) Datumy
             //----------------------------------------------------------
             if (column.Contains("datum")
-                || column.Contains("pojisteniod")
                 || column.Contains("pojisteniod"))
                 return GenerateDate();
 
@@ -166,7 +165,7 @@ namespace Dalrabex.Helpers.Mappers
                 return "203"; // CZE
 
             //----------------------------------------------------------
-            // 14) VS, PPV—VS ID
+            // 14) IK MPSV, ID PPV
             //----------------------------------------------------------
             if (column.Contains("ikmpsv"))
                 return "1234567890";
