@@ -21,7 +21,7 @@ namespace Dalrabex.Helpers.Validation.JMHZ
 
                 var typeName = provider.GetTypeForElement(element.Name.LocalName);
 
-                // pokud není typ rozpoznán → NEJSME bezpečně → NEŘEŠÍ SE
+                // pokud není typ rozpoznán → nelze bezpečně seřadit → přeskočí se
                 if (string.IsNullOrEmpty(typeName))
                     continue;
                 var order = provider.GetOrder(typeName);
