@@ -33,7 +33,7 @@ namespace Dalrabex.Helpers
         public string CsvChangesFile { get; set; }
         public string XmlMapFile { get; set; }
         public int XmlMapEncoding { get; set; }
-        public string ValidationErrosFile { get; set; }
+        public string ValidationErrorsFile { get; set; }
         public LoggingConfig Logging { get; set; } = new LoggingConfig();
         public bool IsValid { get; set; }
         public List<string> Errors { get; set; }
@@ -137,7 +137,7 @@ namespace Dalrabex.Helpers
             return raw;
         }
 
-        // TryParseInt - ošetří fallback kodevánní
+        // TryParseInt - ošetří fallback kódování
         private int TryParseInt(string raw, string key)
         {
             if (!int.TryParse(raw, out int value))
@@ -182,13 +182,13 @@ namespace Dalrabex.Helpers
         // false = chyba v konfigu
         // true = vytvoř adresář
         // při spuštění neexistující adresář vytvoří
-        private void CheckDirectory(string path, string key, bool createDirectoryInNotExists = false)
+        private void CheckDirectory(string path, string key, bool createDirectoryIfNotExists = false)
         {
             var dir = Path.GetDirectoryName(path);
 
-            if (createDirectoryInNotExists)
+            if (createDirectoryIfNotExists)
             {
-                if (!Directory.Exists(dir) && (!string.IsNullOrEmpty(dir) || !string.IsNullOrWhiteSpace(dir)))
+                if (!Directory.Exists(dir) && !string.IsNullOrEmpty(dir))
                     Directory.CreateDirectory(dir);
             }
             else
@@ -242,7 +242,7 @@ namespace Dalrabex.Helpers
                 CsvDelimiter = TryParseChar(GetSetting("csvDelimiter"), "csvDelimiter");
                 CsvHasHeaders = GetSetting("csvHasHeaders") == "true";
 
-                // jsou definovány v konfigurace, že mají být rozdělný pomocí comma
+                // v konfiguraci jsou odděleny čárkou
                 var files = GetSetting("inputCsvFiles");
 
                 this.InputCsvFiles = ((files ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)).ToList();
@@ -281,7 +281,7 @@ namespace Dalrabex.Helpers
 
             ResultsFile = GetSetting("resultsFile");
             ResultsFileEncoding = TryParseInt(GetSetting("resultsFileEncoding"), "resultsFileEncoding");
-            CheckDirectory(ResultsFile, "resultsFile", createDirectoryInNotExists: true);
+            CheckDirectory(ResultsFile, "resultsFile", createDirectoryIfNotExists: true);
 
             ValidationOnly = string.Equals(
             GetSetting("validationOnly", required: false),
@@ -295,35 +295,35 @@ namespace Dalrabex.Helpers
                 // XML validace JMHZ
                 InputXml = GetSetting("inputXml");
                 InputXmlEncoding = TryParseInt(GetSetting("inputXmlEncoding"), "inputXmlEncoding");
-                CheckDirectory(InputXml, "inputXml", createDirectoryInNotExists: false);
+                CheckDirectory(InputXml, "inputXml", createDirectoryIfNotExists: false);
             }
 
 
 
             OutputXml = GetSetting("outputXml");
             OutputXmlEncoding = TryParseInt(GetSetting("outputXmlEncoding"), "outputXmlEncoding");
-            CheckDirectory(OutputXml, "outputXml", createDirectoryInNotExists: false);
+            CheckDirectory(OutputXml, "outputXml", createDirectoryIfNotExists: false);
 
 
 
             LogFile = GetSetting("logFile");
-            CheckDirectory(LogFile, "logFile", createDirectoryInNotExists: false);
+            CheckDirectory(LogFile, "logFile", createDirectoryIfNotExists: false);
 
             if (!ValidationOnly)
             {
                 XmlMapFile = GetSetting("xmlMapFile");
                 XmlMapEncoding = TryParseInt(GetSetting("xmlMapEncoding", false), "xmlMapEncoding");
-                CheckDirectory(XmlMapFile, "xmlMapFile", createDirectoryInNotExists: false);
+                CheckDirectory(XmlMapFile, "xmlMapFile", createDirectoryIfNotExists: false);
 
                 CsvMapFile = GetSetting("csvMapFile");
                 CsvMapEncoding = TryParseInt(GetSetting("csvMapEncoding", false), "csvMapEncoding");
-                CheckDirectory(CsvMapFile, "csvMapFile", createDirectoryInNotExists: false);
+                CheckDirectory(CsvMapFile, "csvMapFile", createDirectoryIfNotExists: false);
             }
 
             CsvChangesFile = GetSetting("csvChangesFile", false);
 
-            ValidationErrosFile = GetSetting("validationErrosFile");
-            CheckDirectory(ValidationErrosFile, "validationErrosFile", createDirectoryInNotExists: true);
+            ValidationErrorsFile = GetSetting("validationErrosFile");
+            CheckDirectory(ValidationErrorsFile, "validationErrosFile", createDirectoryIfNotExists: true);
 
             // XML Root and Sender header atribut - optional
             XmlDocVersion = GetSetting("version", required: false);
@@ -386,7 +386,7 @@ namespace Dalrabex.Helpers
         public int CsvMapEncoding { get; set; }
         public string XmlMapFile { get; set; }
         public int XmlMapEncoding { get; set; }
-        public string ValidationErrosFile { get; set; }
+        public string ValidationErrorsFile { get; set; }
         public bool IsValid { get; set; }
         public List<string> Errors { get; set; }
 
@@ -438,8 +438,8 @@ namespace Dalrabex.Helpers
                 FileHelper.CheckDirectoryExists(Path.GetDirectoryName(CsvMapFile));
                 CsvMapEncoding = int.Parse(ConfigurationManager.AppSettings["csvMapEncoding"]);
 
-                ValidationErrosFile = ConfigurationManager.AppSettings["validationErrosFile"];
-                FileHelper.CheckDirectoryExists(Path.GetDirectoryName(ValidationErrosFile));
+                ValidationErrorsFile = ConfigurationManager.AppSettings["validationErrosFile"];
+                FileHelper.CheckDirectoryExists(Path.GetDirectoryName(ValidationErrorsFile));
 
 
 
@@ -496,7 +496,7 @@ namespace Dalrabex.Helpers
             }
 
             // Testuje chyby z výčtů - XmlType, AllowedEncodings
-            if (!string.IsNullOrEmpty(_argumentErrorMessage) || !string.IsNullOrWhiteSpace(_argumentErrorMessage)) {
+            if (!string.IsNullOrEmpty(_argumentErrorMessage)) {
                 Errors.Add(_argumentErrorMessage);
                 valid = false;
             }
