@@ -21,7 +21,7 @@ namespace Dalrabex.Helpers
 
                 var version = GetDotNetVersion((int)registry.GetValue("Release"));
 
-                return ((int)registry.GetValue("Release") >= minVersion) ? true : false;
+                return (int)registry.GetValue("Release") >= minVersion;
             }
         }
 
@@ -35,38 +35,38 @@ namespace Dalrabex.Helpers
                     if (registry == null || registry.GetValue("Release") == null) return false; // nelze najít klíč - .NET Framework není nainstalován
 
                     Version = GetDotNetVersion((int)registry.GetValue("Release"));
-                    var compatible = (int)registry.GetValue("Release");
-                    return (compatible >= _minVersion) ? true : false;
+                    var release = (int)registry.GetValue("Release");
+                    return release >= _minVersion;
                 }
             }
             catch (Exception ex)
             {
-                throw new System.Exception(string.Format("Při detekci .NET Frameworku došlo k chybě.\r\nPodrobnosti: {0}", ex.Message), ex); ;
+                throw new System.Exception(string.Format("Při detekci .NET Frameworku došlo k chybě.\r\nPodrobnosti: {0}", ex.Message), ex);
             }
         }
 
         private string CheckFor45PlusVersion(int releaseKey)
         {
             // Checking the version using >= enables forward compatibility.
-            if (releaseKey >= 528040)
+            if (releaseKey >= (int)DotnetVersions.DotNet48)
                 return "4.8 or later";
-            if (releaseKey >= 461808)
+            if (releaseKey >= (int)DotnetVersions.DotNet472)
                 return "4.7.2";
-            if (releaseKey >= 461308)
+            if (releaseKey >= (int)DotnetVersions.DotNet471)
                 return "4.7.1";
-            if (releaseKey >= 460798)
+            if (releaseKey >= (int)DotnetVersions.DotNet47)
                 return "4.7";
-            if (releaseKey >= 394802)
+            if (releaseKey >= (int)DotnetVersions.DotNet462)
                 return "4.6.2";
-            if (releaseKey >= 394254)
+            if (releaseKey >= (int)DotnetVersions.DotNet461)
                 return "4.6.1";
-            if (releaseKey >= 393295)
+            if (releaseKey >= (int)DotnetVersions.DotNet46)
                 return "4.6";
-            if (releaseKey >= 379893)
+            if (releaseKey >= (int)DotnetVersions.DotNet452)
                 return "4.5.2";
-            if (releaseKey >= 378675)
+            if (releaseKey >= (int)DotnetVersions.DotNet451)
                 return "4.5.1";
-            if (releaseKey >= 378389)
+            if (releaseKey >= (int)DotnetVersions.DotNet45)
                 return "4.5";
             // This code should never execute. A non-null release key should mean
             // that 4.5 or later is installed.
@@ -75,16 +75,16 @@ namespace Dalrabex.Helpers
 
         public string GetDotNetVersion(int releaseKey)
         {
-            if (releaseKey >= 528040) return GetEnumDisplayName(DotnetVersions.DotNet48);
-            if (releaseKey >= 461808) return GetEnumDisplayName(DotnetVersions.DotNet472);
-            if (releaseKey >= 461308) return GetEnumDisplayName(DotnetVersions.DotNet471);
-            if (releaseKey >= 460798) return GetEnumDisplayName(DotnetVersions.DotNet47);
-            if (releaseKey >= 394802) return GetEnumDisplayName(DotnetVersions.DotNet462);
-            if (releaseKey >= 394254) return GetEnumDisplayName(DotnetVersions.DotNet461);
-            if (releaseKey >= 393295) return GetEnumDisplayName(DotnetVersions.DotNet46);
-            if (releaseKey >= 379893) return GetEnumDisplayName(DotnetVersions.DotNet452);
-            if (releaseKey >= 378675) return GetEnumDisplayName(DotnetVersions.DotNet451);
-            if (releaseKey >= 378389) return GetEnumDisplayName(DotnetVersions.DotNet45);
+            if (releaseKey >= (int)DotnetVersions.DotNet48) return GetEnumDisplayName(DotnetVersions.DotNet48);
+            if (releaseKey >= (int)DotnetVersions.DotNet472) return GetEnumDisplayName(DotnetVersions.DotNet472);
+            if (releaseKey >= (int)DotnetVersions.DotNet471) return GetEnumDisplayName(DotnetVersions.DotNet471);
+            if (releaseKey >= (int)DotnetVersions.DotNet47) return GetEnumDisplayName(DotnetVersions.DotNet47);
+            if (releaseKey >= (int)DotnetVersions.DotNet462) return GetEnumDisplayName(DotnetVersions.DotNet462);
+            if (releaseKey >= (int)DotnetVersions.DotNet461) return GetEnumDisplayName(DotnetVersions.DotNet461);
+            if (releaseKey >= (int)DotnetVersions.DotNet46) return GetEnumDisplayName(DotnetVersions.DotNet46);
+            if (releaseKey >= (int)DotnetVersions.DotNet452) return GetEnumDisplayName(DotnetVersions.DotNet452);
+            if (releaseKey >= (int)DotnetVersions.DotNet451) return GetEnumDisplayName(DotnetVersions.DotNet451);
+            if (releaseKey >= (int)DotnetVersions.DotNet45) return GetEnumDisplayName(DotnetVersions.DotNet45);
             return string.Empty;
         }
 
