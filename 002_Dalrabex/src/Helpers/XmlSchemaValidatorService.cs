@@ -35,7 +35,7 @@ namespace Dalrabex.Helpers
                 XmlNamespaceManager ns = new XmlNamespaceManager(schemaDoc.NameTable);
                 ns.AddNamespace("xs", "http://www.w3.org/2001/XMLSchema");
 
-                // 🔹 1. Samostatné simpleType definice
+                // 1. Samostatné simpleType definice
                 foreach (XmlNode st in schemaDoc.SelectNodes("//xs:simpleType", ns))
                 {
                     string name = st.Attributes?["name"]?.Value;
@@ -59,7 +59,7 @@ namespace Dalrabex.Helpers
                         _messages[missingKey] = $"Pole „{displayName}“ musí být vyplněno.";
                 }
 
-                // 🔹 2. Inline simpleType uvnitř elementů
+                // 2. Inline simpleType uvnitř elementů
                 foreach (XmlNode el in schemaDoc.SelectNodes("//xs:element[xs:simpleType]", ns))
                 {
                     string elementName = el.Attributes?["name"]?.Value;
@@ -84,7 +84,7 @@ namespace Dalrabex.Helpers
                 }
             }
 
-            // 🔹 Výchozí chybové zprávy pro obecné případy
+            // Výchozí chybové zprávy pro obecné případy
             if (!_messages.ContainsKey("missing"))
                 _messages["missing"] = "Chybí povinný údaj v XML dokumentu.";
             if (!_messages.ContainsKey("invalid"))
@@ -122,7 +122,7 @@ namespace Dalrabex.Helpers
         {
             if (string.IsNullOrEmpty(raw)) return raw;
 
-            // --- 1️⃣ Výjimky pro běžné názvy v XSD ---
+            // --- 1. Výjimky pro běžné názvy v XSD ---
             var map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
             {
                 { "rodneCislo", "Rodné číslo" },
@@ -143,7 +143,7 @@ namespace Dalrabex.Helpers
             if (map.ContainsKey(raw))
                 return map[raw];
 
-            // --- 2️⃣ Fallback: automatické dělení podle velkých písmen ---
+            // --- 2. Fallback: automatické dělení podle velkých písmen ---
             string spaced = System.Text.RegularExpressions.Regex.Replace(raw, @"(\B[A-Z])", " $1");
             return char.ToUpper(spaced[0]) + spaced.Substring(1);
         }
@@ -194,14 +194,14 @@ namespace Dalrabex.Helpers
             string elementName = ExtractElementName(msg);
             string typeName = ExtractTypeName(msg);
             string beauty = !string.IsNullOrEmpty(elementName)
-                ? BeautifyName2(elementName)
-                : (!string.IsNullOrEmpty(typeName) ? BeautifyName2(typeName) : "neznámý prvek");
+                ? BeautifyNameFromMessage(elementName)
+                : (!string.IsNullOrEmpty(typeName) ? BeautifyNameFromMessage(typeName) : "neznámý prvek");
 
             string invalidValue = ExtractInvalidValue(msg);
 
             string msgLower = msg.ToLowerInvariant();
 
-            // 🔹 Určení typu chyby
+            // Určení typu chyby
             string errorTag = null;
             if (msg.IndexOf("Pattern constraint failed", StringComparison.OrdinalIgnoreCase) >= 0)
                 errorTag = "pattern";
@@ -220,7 +220,7 @@ namespace Dalrabex.Helpers
             else if (msg.IndexOf("is invalid according to its datatype", StringComparison.OrdinalIgnoreCase) >= 0)
                 errorTag = "invalid";
 
-            // 🔹 Zkus první primární lookup
+            // Zkus první primární lookup
             if (!string.IsNullOrEmpty(elementName) && !string.IsNullOrEmpty(errorTag))
             {
                 string key = $"{elementName}.{errorTag}";
@@ -228,7 +228,7 @@ namespace Dalrabex.Helpers
                     return _messages[key];
             }
 
-            // 🔹 Zkus sekundární lookup podle názvu prvku nebo typu
+            // Zkus sekundární lookup podle názvu prvku nebo typu
             foreach (var entry in _messages)
             {
                 string key = entry.Key.ToLowerInvariant();
@@ -256,7 +256,7 @@ namespace Dalrabex.Helpers
                     {
                         if (key.Contains("minexclusive")) return entry.Value;
                     }
-                    // 🔹 Speciální případ: prázdné pole (missing) – EN i CZ varianta
+                    // Speciální případ: prázdné pole (missing) – EN i CZ varianta
                     if ((msgLower.Contains("the value ''") && msgLower.Contains("is invalid according to its datatype")) ||
                         (msgLower.Contains("hodnota '' není platná podle typu")))
                     {
@@ -265,7 +265,7 @@ namespace Dalrabex.Helpers
                 }
             }
 
-            // 🔹 Fallbacky pro obecné chyby (EN + CZ)
+            // Fallbacky pro obecné chyby (EN + CZ)
             if (msgLower.Contains("is invalid according to its datatype") ||
                 msgLower.Contains("hodnota není platná podle typu"))
             {
@@ -286,10 +286,10 @@ namespace Dalrabex.Helpers
                 return fallback + ".";
             }
 
-            // 🔹 Neznámý typ chyby → logování + obecná zpráva
+            // Neznámý typ chyby → logování + obecná zpráva
             LogUnknownValidationMessage(msg);
 
-            // 🔹 Obecný fallback do UI
+            // Obecný fallback do UI
             return _messages.ContainsKey("invalid") ? _messages["invalid"] : "Hodnota není platná.";
         }
         // Pomocné metody
@@ -323,7 +323,7 @@ namespace Dalrabex.Helpers
             return string.Empty;
         }
 
-        private static string BeautifyName2(string name)
+        private static string BeautifyNameFromMessage(string name)
         {
             if (string.IsNullOrEmpty(name)) return name;
 
@@ -388,7 +388,7 @@ namespace Dalrabex.Helpers
         }
 
         // ------------------------------
-        //  NOVÉ UTILITY METODY
+        //  UTILITY METODY
         // ------------------------------
 
         /// <summary>
