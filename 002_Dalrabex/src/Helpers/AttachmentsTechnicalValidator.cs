@@ -131,12 +131,12 @@ namespace Dalrabex.Helpers
 
                 string sqnr = emp.SqnrValue ?? "?";
 
-                // 1) Maximální počet příloh na pojištěnca
-                if (attachments.Count > 9)
+                // 1) Maximální počet příloh na pojištěnce
+                if (attachments.Count > MaxAttachmentsPerEmployee)
                 {
                     ctx.AddError(
                         $"Zaměstnanec SQNR={sqnr}: překročen maximální počet příloh " +
-                        $"({attachments.Count}/9).");
+                        $"({attachments.Count}/{MaxAttachmentsPerEmployee}).");
                 }
 
                 // 2) Unikátní názvy
