@@ -20,7 +20,7 @@ namespace Dalrabex.Helpers
 {
 
     // ----------------------------
-    // 🔹 Partial Accept (Částečné Potvrzení)
+    // Partial Accept (Částečné Potvrzení)
     // ----------------------------
     { "partialAccept", "partialAccept" },                                               // ANO/NE odpověď na částečné přijetí
     { "emlNot", "SENDER.EmailNotifikace" },                                    // Údaje o emailové notifikaci

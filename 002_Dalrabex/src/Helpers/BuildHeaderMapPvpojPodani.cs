@@ -8,7 +8,7 @@ using Dalrabex.Logging;
 namespace Dalrabex.Helpers
 {
     /// <summary>
-    /// Helper for building ACTION1 header map of the XML keys and values for PVPOZ / PODANI.
+    /// Helper for building header map of the XML keys and values for PVPOJ / PODANI.
     /// - case-insensitive dictionary
     /// </summary>
     public static class BuildHeaderMapPvpojPodani
@@ -17,7 +17,7 @@ namespace Dalrabex.Helpers
         private static Dictionary<string, string> _headerMap;
 
         /// <summary>
-        /// Builds the full ACTION1 header map for PVPOZ / PODANI.
+        /// Builds the full header map for PVPOJ / PODANI.
         /// Pozn.: reference na DataObject se už neřeší, mapping věnujeme čistě na XML pole/atributy.
         /// </summary>
         public static Dictionary<string, string> BuildHeaderMap()

@@ -12,7 +12,7 @@ namespace Dalrabex.Helpers
         private static Dictionary<string, string> _headerMap;
 
         /// <summary>
-        /// Builds the full ACTION1 header map for REGZEC.
+        /// Builds the full header map for REGZEC.
         /// Pozn.: reference na DataObject se už neřeší, mapping věnujeme čistě na XML pole/atributy.
         /// </summary>
         public static Dictionary<string, string> BuildHeaderMap()

@@ -13,7 +13,7 @@ namespace Dalrabex.Helpers
         private static Dictionary<string, string> _headerMap;
 
         /// <summary>
-        /// Builds the full ACTION1 header map for ZELZP
+        /// Builds the full header map for ZELZP
         /// </summary>
         public static Dictionary<string, string> BuildHeaderMap()
         {
