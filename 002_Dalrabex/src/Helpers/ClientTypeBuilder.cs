@@ -20,7 +20,7 @@ namespace Dalrabex.Helpers
             _client = new clientType { name = null, birth = null, stat = null, adr = null, fdr = null, cdr = null, rdr = null, taxidrezid = null, proofid = null };
         }
 
-        // client/@bno – členění státu
+        // client/@bno – rodné číslo
         public ClientTypeBuilder Bno(string value)
         {
             if (!String.IsNullOrWhiteSpace(value))
@@ -218,8 +218,7 @@ namespace Dalrabex.Helpers
 
         internal void FinalizeClient()
         {
-            czAdrType fdr = _fdrBuilder?.BuildOrNull();
-            _client.fdr = fdr;
+            _client.fdr = _fdrBuilder?.BuildOrNull();
         }
 
         // Hotový DTO element pro další krok (Z2)
