@@ -18,12 +18,12 @@ namespace Dalrabex.Helpers
 
         public static bool FileExistsBool(string filename)
         {
-            bool file = true;
+            bool exists = true;
             if (!System.IO.File.Exists(filename))
             {
-                file = false;
+                exists = false;
             }
-            return file;
+            return exists;
         }
 
         public static void DeleteFile(string filename)
@@ -47,10 +47,7 @@ namespace Dalrabex.Helpers
         {
             try
             {
-                System.IO.Directory.Exists(path);
-                string.IsNullOrWhiteSpace(path);
-                string.IsNullOrEmpty(path);
-                if (!string.IsNullOrEmpty(path) && !string.IsNullOrWhiteSpace(path))
+                if (!string.IsNullOrWhiteSpace(path))
                 {
                     if (!System.IO.Directory.Exists(path))
                     {
