@@ -16,8 +16,8 @@ namespace Dalrabex.Helpers
                 DateFormats,
                 CultureInfo.InvariantCulture,
                 DateTimeStyles.None,
-                out var result2))
-                return result2;
+                out var exactResult))
+                return exactResult;
 
             if (DateTime.TryParse(
                 value,
