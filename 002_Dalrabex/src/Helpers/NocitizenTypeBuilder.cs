@@ -25,7 +25,7 @@ namespace Dalrabex.Helpers
             return this;
         }
 
-        // elements
+        // attributes
         public NocitizenTypeBuilder Perm(string value)
         {
             if (!string.IsNullOrWhiteSpace(value))

@@ -19,7 +19,7 @@ namespace Dalrabex.Helpers
             _pens = new pensType();
         }
 
-        // element typ
+        // attribute typ
         public PensTypeBuilder Typ(string value)
         {
             if (!string.IsNullOrWhiteSpace(value))
@@ -31,7 +31,7 @@ namespace Dalrabex.Helpers
             return this;
         }
 
-        // element tak
+        // attribute tak
         public PensTypeBuilder Tak(DateTime? value)
         {
             if (value.HasValue)
@@ -70,7 +70,7 @@ namespace Dalrabex.Helpers
         // finální build
         public pensType Build()
         {
-            // pens, ale reálně je pusto → voláš na orch. null
+            // pens bez dat → null, v XML nebude
             if (!_hasData)
                 return null;
 

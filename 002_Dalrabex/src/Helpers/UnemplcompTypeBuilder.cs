@@ -16,7 +16,7 @@ namespace Dalrabex.Helpers
         }
 
         // =========================
-        // Elementy bez atributů
+        // Textové atributy
         // =========================
 
         public UnemplcompTypeBuilder Rsn(string value)
@@ -178,14 +178,14 @@ namespace Dalrabex.Helpers
 
                 if (last.fro != default(System.DateTime) && !lastHasTo && newHasToOnly)
                 {
-                    // doplnit existující period místo nového želi
+                    // doplnit existující period místo nového záznamu
                     last.to = newPeriod.to;
                     _pensionPeriod = null;
                     return this;
                 }
             }
 
-            // ---- blokové přidání nového period ----
+            // ---- přidání nového period ----
             _unempl.pensionperiod.Add(newPeriod);
             _hasData = true;
             _pensionPeriod = null;

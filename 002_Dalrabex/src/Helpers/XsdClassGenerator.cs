@@ -46,7 +46,7 @@ namespace Dalrabex.Helpers
             // 2) Spoj a nech .NET zkompletovat typy
             schemas.Compile(null, true);
 
-            // 3) Importniž schémata
+            // 3) Importuj schémata
             var xsdImporter = new XmlSchemaImporter(schemas);
 
             // 4) Převod (schema -> CodeDOM)
@@ -69,7 +69,7 @@ namespace Dalrabex.Helpers
                 }
 
                 // Projdi všechny typy (complex/simple) v daném schema 
-                // (znovu, i z jiných schemats)
+                // (znovu, i z jiných schémat)
                 foreach (XmlSchemaType st in schema.SchemaTypes.Values)
                 {
                     // Importuj
