@@ -12,7 +12,7 @@ namespace Dalrabex.Helpers
         /// <summary>
         /// Získá název XML prvku na daném řádku.
         /// </summary>
-        public static string GetXPath(string xml, int lineNumber) {
+        public static string GetElementName(string xml, int lineNumber) {
         string[] lines = xml.Split('\n');
             if(lineNumber <= 0 || lineNumber > lines.Length) {
                 return null;
