@@ -67,10 +67,10 @@ namespace Dalrabex.Helpers
 
                     string displayName = ExtractDisplayName(el, elementName);
 
-                    foreach (XmlNode kv in el.SelectNodes(".//xs:restriction/*", ns))
+                    foreach (XmlNode restriction in el.SelectNodes(".//xs:restriction/*", ns))
                     {
-                        string tag = kv.LocalName;
-                        string value = kv.Attributes?["value"]?.Value;
+                        string tag = restriction.LocalName;
+                        string value = restriction.Attributes?["value"]?.Value;
 
                         string key = $"{elementName}.{tag}";
                         if (!_messages.ContainsKey(key))
