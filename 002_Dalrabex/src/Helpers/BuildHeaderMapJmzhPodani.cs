@@ -14,8 +14,6 @@ namespace Dalrabex.Helpers
 
         public static Dictionary<string, string> BuildHeaderMap()
         {
-            string verP = "prehled.verze";
-
             _headerMap = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
 {
 
@@ -26,7 +24,7 @@ namespace Dalrabex.Helpers
     { "emlNot", "SENDER.EmailNotifikace" },                                    // Údaje o emailové notifikaci
     { "iRpt", "SENDER.ISDSreport" },                      // Požadavek na ISDS protokol
     { "verPtk", "SENDER.VerzeProtokolu" },                                      // Verze protokolu
-    { "verPr", verP }                    // Verze přehledu
+    { "verPr", "prehled.verze" }        // Verze přehledu
 };
 
             SaveToMapFile(_configuration.CsvMapFile, _headerMap, Encoding.GetEncoding(_configuration.CsvMapEncoding));
