@@ -14,19 +14,17 @@ namespace Dalrabex.Helpers
 
         public static Dictionary<string, string> BuildHeaderMap()
         {
-            string verP = "prehled.verze";
-
             _headerMap = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
 {
 
     // ----------------------------
-    // 🔹 Partial Accept (Částečné Potvrzení)
+    // Partial Accept (Částečné Potvrzení)
     // ----------------------------
     { "partialAccept", "partialAccept" },                                               // ANO/NE odpověď na částečné přijetí
     { "emlNot", "SENDER.EmailNotifikace" },                                    // Údaje o emailové notifikaci
     { "iRpt", "SENDER.ISDSreport" },                      // Požadavek na ISDS protokol
     { "verPtk", "SENDER.VerzeProtokolu" },                                      // Verze protokolu
-    { "verPr", verP }                    // Verze přehledu
+    { "verPr", "prehled.verze" }        // Verze přehledu
 };
 
             SaveToMapFile(_configuration.CsvMapFile, _headerMap, Encoding.GetEncoding(_configuration.CsvMapEncoding));
