@@ -933,7 +933,7 @@ namespace Dalrabex
                 {
                     Logger.Info("Načítám děti MH4 CSV: " + file);
 
-                    _detiZamestnancu = CsvImport.LoadChildren3(
+                    _detiZamestnancu = CsvImport.LoadChildren(
                                                     file,
                                                     _config.CsvDelimiter,
                                                     _config.CsvEncoding);

@@ -184,7 +184,7 @@ namespace Dalrabex.Helpers
         }
 
         // MH4: hodnoty dětí seskupené podle zaměstnance
-        public static List<ZamestnanecContainer> LoadChildren3(string filePath, char delimiter, int encoding)
+        public static List<ZamestnanecContainer> LoadChildren(string filePath, char delimiter, int encoding)
         {
             return LoadGenericCsv(filePath, delimiter, encoding)
                 .GroupBy(v => v.EmployeeId)

@@ -190,7 +190,7 @@ namespace Dalrabex.Helpers
         public static string GetMessage(ValidationEventArgs e)
         {
             string msg = e.Message ?? string.Empty;
-            RegexFix.ExtractElementNames(msg);
+            ValidationMessageRegex.ExtractElementNames(msg);
             string elementName = ExtractElementName(msg);
             string typeName = ExtractTypeName(msg);
             string beauty = !string.IsNullOrEmpty(elementName)

@@ -1,6 +1,6 @@
 using System.Text.RegularExpressions;
 
-public static class RegexFix
+public static class ValidationMessageRegex
 {
     /// <summary>
     /// Spustí odpovídající Regex patterny a vrací skupiny 'name'.
