@@ -241,8 +241,9 @@ JmhzFormType formType)
                     prop.SetValue(parent, value);
                 }
 
-                if (((IList)value).Count > 0)
-                    return ((IList)value)[((IList)value).Count - 1];
+                var items = (IList)value;
+                if (items.Count > 0)
+                    return items[items.Count - 1];
 
                 var itemType = prop.PropertyType.GetGenericArguments().First();
                 var instance = SafeCreateInstance(itemType);
@@ -250,7 +251,7 @@ JmhzFormType formType)
                 if (instance == null)
                     return parent;
 
-                ((IList)value).Add(instance);
+                items.Add(instance);
                 return instance;
             }
 

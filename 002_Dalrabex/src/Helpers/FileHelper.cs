@@ -9,10 +9,11 @@ namespace Dalrabex.Helpers
         {
             if (!System.IO.File.Exists(filename))
             {
+                string message = String.Format("Soubor {0} neexistuje.", filename);
                 var logmessage = new ErrorLog();
-                logmessage.WriteToLog(String.Format("Soubor {0} neexistuje.", filename));
+                logmessage.WriteToLog(message);
 
-                throw new System.IO.FileNotFoundException(String.Format("Soubor {0} neexistuje.", filename));
+                throw new System.IO.FileNotFoundException(message);
             }
         }
 
