@@ -309,6 +309,7 @@ namespace Dalrabex
         private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
         private const int SW_HIDE = 0;
         private const int SW_SHOW = 5;
+        private const string CSSZ_SERVICE_FAILED = "Podání se nepodařilo ověřit ČSSZ validační službou.";
 
         private static void CreateValidationZip(string xmlFilePath)
         {
@@ -4265,7 +4266,7 @@ namespace Dalrabex
                 Logger.Error(ex.ToString());
             }
 
-            _wsErrors.Add("Podání se nepodařilo ověřit ČSSZ validační službou.");
+            _wsErrors.Add(CSSZ_SERVICE_FAILED);
         }
 
         private static async Task<List<WsValidationMessage>> ValidateCsszServiceAsyncJmhz(
@@ -4347,7 +4348,7 @@ namespace Dalrabex
                 Logger.Error(ex.ToString());
             }
 
-            messages.Add(new WsValidationMessage { Kod = "000", Popis = "Podání se nepodařilo ověřit ČSSZ validační službou.", IsLogicError = true });
+            messages.Add(new WsValidationMessage { Kod = "000", Popis = CSSZ_SERVICE_FAILED, IsLogicError = true });
             return messages;
         }
 
